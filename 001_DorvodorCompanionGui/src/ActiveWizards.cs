@@ -1,14 +1,10 @@
 using System.Windows.Forms;
 using System.ServiceModel;
 
-using Dorvodor.Iqws.IqWebConnection;
+using static Dorvodor.Iqws.IqWebConnection;
 
-using Dorvodor.Companion.Common;
 using Dorvodor.Companion.Controls;
-using Dorvodor.Companion.Common.ExceptionTypes;
 using Dorvodor.Companion.iQDevice;
-using Dorvodor.Companion.DeviceProtocol;
-using Dorvodor.Companion.DeviceProtocol.IQEmail;
 
 namespace Dorvodor.Companion.Gui
 {

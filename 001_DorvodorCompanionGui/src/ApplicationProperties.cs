@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.Net.NetworkInformation;
 
 using Dorvodor.Iqws;
-using Dorvodor.Companion.Data;
 
 namespace Dorvodor.Companion.Gui
 {

@@ -3,13 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using CompanionController;
 using ComponentFactory.Krypton.Toolkit;
 using Dorvodor.Companion.Controls;
-using Dorvodor.Companion.Iqws;
-using Dorvodor.Companion.Logger;
 
 using Dorvodor.Companion.iQDevice;
+using Device = Dorvodor.Companion.iQDevice.iQDevice;
 
 
 namespace Dorvodor.Companion.Gui

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
 using Dorvodor.Companion.Controls;
-using Dorvodor.Diagnostics.Logging;
 
 namespace Dorvodor.Companion.Gui
 {
@@ -36,6 +35,10 @@ namespace Dorvodor.Companion.Gui
         BUTTON_TYPE_MAIN_SCREEN_MANAGE_USER                   = 16,
         BUTTON_TYPE_MAIN_SCREEN_SET_OWNER_INFO                = 17,
         BUTTON_TYPE_MAIN_SCREEN_REGISTER_IQ                   = 18,
-        BUTTON_TYPE_MAIN_SCREEN_PREVIOUS_PAGE                 = 19
+        BUTTON_TYPE_MAIN_SCREEN_PREVIOUS_PAGE                 = 19,
+        /// <summary>
+        /// The success screens show only btnYes, so OK is Yes.
+        /// </summary>
+        BUTTON_TYPE_OK                                        = BUTTON_TYPE_YES
     }
 }

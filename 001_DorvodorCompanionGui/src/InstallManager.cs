@@ -1,9 +1,7 @@
 using ComponentFactory.Krypton.Toolkit;
 
 using Dorvodor.Iqws;
-using Dorvodor.NDC;
 using Dorvodor.Companion.Controls;
-using Dorvodor.Companion.Device;
 
 namespace Dorvodor.Companion.Gui
 {

@@ -12,7 +12,7 @@ using Dorvodor.Companion.iQDevice;
 using Dorvodor.Companion.Controls;
 
 using ComponentFactory.Krypton.Toolkit;
-using Dorvodor.Iqws.IqWebConnection;
+using static Dorvodor.Iqws.IqWebConnection;
 
 
 namespace Dorvodor.Companion.Gui

@@ -1,11 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Dorvodor.Companion.iQDevice;
+using Device = Dorvodor.Companion.iQDevice.iQDevice;
 using System.Collections;
 using System.Reflection;
 using System.Collections.Generic;
 using Dorvodor.Iqws;
-using Dorvodor.Iqws.IqWebConnection;
+using static Dorvodor.Iqws.IqWebConnection;
 using System.ComponentModel;
 using Dorvodor.Common;
 using System.Media;

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Dorvodor.Companion.Gui.Properties;
 using Dorvodor.Companion.iQDevice;
-using Dorvodor.Iqws.IqWebConnection;
+using static Dorvodor.Iqws.IqWebConnection;
 using System.Linq;
 
 namespace Dorvodor.Companion.Gui 

@@ -2,10 +2,8 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using Dorvodor.Companion.Device;
 using Dorvodor.Companion.Controls;
 using Dorvodor.Iqws;
-using Dorvodor.Companion.Gui.Supporting_Classes;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 

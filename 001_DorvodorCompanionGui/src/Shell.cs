@@ -2,7 +2,6 @@ namespace Dorvodor.Companion.Gui
 {
     using System;
     using System.IO;
-    using Dorvodor.Companion.Device;
 
     /// <summary>
     /// Provides methods for interacting with the shell folders.

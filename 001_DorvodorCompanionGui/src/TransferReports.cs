@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using Dorvodor.Companion.Device;
 
 namespace Dorvodor.Companion.Gui
 {

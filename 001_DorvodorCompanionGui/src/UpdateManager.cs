@@ -1,11 +1,8 @@
 using ComponentFactory.Krypton.Toolkit;
 
-using Dorvodor.IConstants;
 using Dorvodor.Iqws;
 using Dorvodor.Companion;
 using Dorvodor.Companion.Controls;
-using Dorvodor.SystemBundle;
-using Dorvodor.Diagnostics.Logging;
 
 namespace Dorvodor.Companion.Gui
 {

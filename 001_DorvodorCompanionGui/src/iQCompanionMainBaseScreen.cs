@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
-using Dorvodor.NDC;
 using Dorvodor.Iqws;
-using Dorvodor.IConstants;
-using Dorvodor.Companion.Data;
 
 namespace Dorvodor.Companion.Gui
 {

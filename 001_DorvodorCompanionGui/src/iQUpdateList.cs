@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Dorvodor.Companion.Device;
 using Dorvodor.Iqws;
 using System.Collections;
 using System.Xml;
