@@ -124,7 +124,7 @@ namespace Dorvodor.Companion.Gui
             }
             else
             {
-                LabelSoftwareUpToDate.Text = Strings.String_InstalledSoftwareMaybeOutofdate; 
+                LabelSoftwareUpToDate.Text = string.Format(Strings.String_InstalledSoftwareMaybeOutofdate, Strings.ScreenController_InternetConnectedMsg);
                 this.Heading = Strings.String_ConnectToHighSpeedInternetCaption;
             }
             // Centres the label on its measured text width. At a page width of 1363 and a text
