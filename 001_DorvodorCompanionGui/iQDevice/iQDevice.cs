@@ -533,6 +533,50 @@ namespace Dorvodor.Companion.iQDevice
 
         #endregion Updates
 
+        #region Settings of the iQ
+
+        /// <summary>Reads the iQ's date and time.</summary>
+        public bool GetDateTime(out DateTime dateTime)
+        {
+            DateTime clock = DateTime.MinValue;
+            bool result = Call(u => clock = u.Clock());
+            dateTime = clock;
+            return result;
+        }
+
+        public bool SetDateTime(DateTime dateTime)
+        {
+            return Call(u => u.SetClock(dateTime));
+        }
+
+        /// <summary>Reads the owner information stored on the iQ into the given object.</summary>
+        public bool GetOwnerInformation(OwnerInformation ownerInformation)
+        {
+            return Call(u =>
+            {
+                UnitData data = u.Read();
+                ownerInformation.OwnerName = data["OwnerName"];
+                ownerInformation.BusinessName = data["OwnerBusiness"];
+                ownerInformation.StreetAddress = data["OwnerAddress"];
+                ownerInformation.PhoneNumber = data["OwnerPhone"];
+                ownerInformation.DeviceName = data["DeviceName"];
+            });
+        }
+
+        public bool SetOwnerInformation(OwnerInformation ownerInformation)
+        {
+            return Call(u => u.SetValues("OwnerName", ownerInformation.OwnerName, "OwnerBusiness", ownerInformation.BusinessName,
+                "OwnerAddress", ownerInformation.StreetAddress, "OwnerPhone", ownerInformation.PhoneNumber, "DeviceName", ownerInformation.DeviceName));
+        }
+
+        /// <summary>Removes an installed application from the iQ.</summary>
+        public bool UninstallApplication(ApplicationInformationEx application)
+        {
+            return Call(u => u.Uninstall(application.ApplicationId, application.Major));
+        }
+
+        #endregion Settings of the iQ
+
         #region Files and installation
 
         public bool CopyFileToDevice(string localFileName, string deviceFileName, bool overwrite)

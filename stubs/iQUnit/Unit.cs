@@ -94,6 +94,41 @@ namespace iQUnit
             throw new UnitException(UnitError.Refused);
         }
 
+        /// <summary>The unit's clock: this machine's time moved by the unit's ClockOffset.</summary>
+        public DateTime Clock()
+        {
+            return DateTime.Now.AddSeconds(UnitData.ParseNumber(Read()["ClockOffset"]));
+        }
+
+        public void SetClock(DateTime dateTime)
+        {
+            UnitData data = Read();
+            data["ClockOffset"] = ((long)(dateTime - DateTime.Now).TotalSeconds).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            data.Save();
+        }
+
+        /// <summary>Stores values of the data file by their keys (the owner information).</summary>
+        public void SetValues(params string[] keysAndValues)
+        {
+            UnitData data = Read();
+            for (int i = 0; i + 1 < keysAndValues.Length; i += 2)
+            {
+                data[keysAndValues[i]] = keysAndValues[i + 1];
+            }
+            data.Save();
+        }
+
+        /// <summary>Removes an installed application version from the unit.</summary>
+        public void Uninstall(short applicationId, int major)
+        {
+            UnitData data = Read();
+            if (data.Applications.RemoveAll(a => a.ApplicationId == applicationId && a.Version.Major == major) == 0)
+            {
+                throw new UnitException(UnitError.Failed);
+            }
+            data.Save();
+        }
+
         /// <summary>The names of the report files, in order.</summary>
         public string[] ReportFiles()
         {
