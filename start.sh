@@ -1,11 +1,13 @@
 #!/bin/sh
 # Starts the companion with its stand-ins (README, "Start"): builds if needed, prepares ./run from
-# the sample data and serves the iQ web service stand-in on 127.0.0.1:${IQWS_PORT:-8731}.
-# Delete ./run to start again from the sample data.
+# the sample data, serves the iQ web service stand-in on 127.0.0.1:${IQWS_PORT:-8731}, prepares the
+# sample unit named by the argument (shipped, registered, rejected or keyless) in run/unit, unplugged,
+# and starts the companion pointed at the stand-in. Delete ./run to start again from the sample data.
 set -e
 cd "$(dirname "$0")"
 IQWS_PORT="${IQWS_PORT:-8731}"
-dotnet build Companion.slnx --nologo -v q
+GUI=001_DorvodorCompanionGui/src/bin/Debug/net48
+dotnet build Companion.slnx --nologo -v q -clp:ErrorsOnly
 
 if [ ! -f run/iqws/state.xml ]; then
     mkdir -p run/iqws/files
@@ -14,6 +16,14 @@ fi
 if [ -f stubs/samples/make-cabs.sh ]; then
     bash stubs/samples/make-cabs.sh run/iqws/files
 fi
+# The unit is plugged in when run/unit/unplugged.txt is renamed unit.txt, and unplugged again the
+# other way round.
+if [ -n "$1" ] || [ ! -d run/unit ]; then
+    rm -rf run/unit
+    cp -r "stubs/iQUnit/samples/${1:-shipped}" run/unit
+    mv run/unit/unit.txt run/unit/unplugged.txt
+fi
+sed -i "s#<value>[^<]*</value>\|<value />#<value>http://127.0.0.1:$IQWS_PORT/iqws/service.svc</value>#" "$GUI/DorvodorCompanionGui.exe.config"
 
 mono stubs/IqwsServer/bin/Debug/net48/IqwsServer.exe run/iqws "$IQWS_PORT" &
 iqws_pid=$!
@@ -27,4 +37,10 @@ until curl -s -o /dev/null "http://127.0.0.1:$IQWS_PORT/files/"; do
     fi
     sleep 0.5
 done
-wait $iqws_pid
+
+export IQ_UNIT="$PWD/run/unit"
+if [ -n "$DISPLAY" ]; then
+    (cd "$GUI" && mono DorvodorCompanionGui.exe)
+else
+    (cd "$GUI" && xvfb-run -a -s "-screen 0 1280x900x24" mono DorvodorCompanionGui.exe)
+fi
