@@ -117,7 +117,7 @@ namespace Dorvodor.Companion.Gui
 		public static bool MakeupdatelistFromFile(ArrayList swList)
 		{
 			string filename = Shell.GetFolderPath(SpecialFolder.IQSystemUpdates, Program.MainForm.iQDevice.SystemInformation.ProductId);
-			filename += "\\" + iQUpdateList.update_filename;
+			filename = Path.Combine(filename, iQUpdateList.update_filename);
 			if (File.Exists(filename))
 			{
 				XmlDocument doc = new XmlDocument();
@@ -218,7 +218,7 @@ namespace Dorvodor.Companion.Gui
 				// need to create the updates directory
 				Directory.CreateDirectory(filename);
 			}
-			filename += "\\" + iQUpdateList.update_filename;
+			filename = Path.Combine(filename, iQUpdateList.update_filename);
 
 			// clean up the last installation
 			if (File.Exists(filename))
