@@ -210,7 +210,7 @@ namespace Dorvodor.Companion.CustomActions
 									int ret = NativeMethods.CM_Get_DevNode_Status(ref status, ref problem, devInfoData.DevInst, 0);
 									// Only a node reporting CM_PROB_NO_SW_INSTALL is repaved. Any
 									// other value leaves the device untouched.
-									if (((NativeMethods.CmDrProblem)ret) != NativeMethods.CmDrProblem.CM_PROB_NO_SW_INSTALL)
+									if (((NativeMethods.CmDrProblem)problem) != NativeMethods.CmDrProblem.CM_PROB_NO_SW_INSTALL)
 									{
 										////Device has another current problem. No need to repave.
 										break;
