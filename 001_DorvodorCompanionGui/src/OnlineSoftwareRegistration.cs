@@ -367,6 +367,10 @@ namespace Dorvodor.Companion.Gui
 
         private void OnlineSoftwareRegistration_Resize(object sender, EventArgs e)
         {
+            // Mono raises Resize at 1x1 when it creates the window of this 0x0 control; the shrink
+            // below would then leave the key panel no height for good.
+            if (UserWindowHeight <= 0)
+                return;
             // Clamps to 0 when the control is narrower than the 989-pixel panel.
             if ((this.Width - kryptonPanel1.Width) / 2 < 0)
                 kryptonPanel1.Left = 0;
