@@ -559,9 +559,10 @@ namespace Dorvodor.Companion.Gui
             if ((IqwsErrorCode)e.Result == IqwsErrorCode.IQWS_ERR_NONE)
             {
                 // On success the device keeps this screen's userInfo object, including the encoded
-                // password.
+                // password. Until a new password is sent, userInfo.Password is null and the
+                // logged-in password stays, so a later password change can still quote it.
                 Program.MainForm.iQDevice.IQUserInfo = userInfo;
-                Device.Password = userInfo.Password;
+                Device.Password = userInfo.Password ?? Device.Password;
                 btnYes.Enabled = false;
                 // An empty owner ID here means a new account was just created and registered.
                 if (Program.MainForm.iQDevice.OwnerUserID.Length == 0)
@@ -699,7 +700,7 @@ namespace Dorvodor.Companion.Gui
         private void CreateUserAccount_Enter(object sender, EventArgs e)
         {
             // Each time the screen is entered, input starts at Full Name.
-            TextBoxFullName.Select();
+            // Focus alone: under Mono, Select() here raises this screen's Enter again, endlessly.
             TextBoxFullName.Focus();
         }
     }
