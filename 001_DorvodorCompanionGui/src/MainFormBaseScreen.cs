@@ -281,6 +281,7 @@ namespace Dorvodor.Companion.Gui
                 {
                     SetHeading(msg);
                 }));
+                return;
             }
             Heading = msg;
         }
@@ -297,6 +298,7 @@ namespace Dorvodor.Companion.Gui
                 {
                     SetHeadingDescription(msg);
                 }));
+                return;
             }
             HeadingDescription = msg;
         }

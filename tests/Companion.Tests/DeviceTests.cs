@@ -39,7 +39,7 @@ namespace Companion.Tests
             Device device = WatchedDevice();
             Assert.False(device.Attached);
 
-            CopySample("shipped");
+            CopySample("shipped", unitFolder);
             Assert.Equal("attached", NextEvent());
             Assert.Equal("connected restarting=False", NextEvent());
 
@@ -132,7 +132,7 @@ namespace Companion.Tests
         [Fact]
         public void BundleCabRestartsTheUnitWhichReconnectsWithIsRestarting()
         {
-            CopySample("registered");
+            CopySample("registered", unitFolder);
             Device device = WatchedDevice();
             Assert.Equal("attached", NextEvent());
             Assert.Equal("connected restarting=False", NextEvent());
@@ -233,7 +233,7 @@ namespace Companion.Tests
 
         private Device ConnectedDevice(string sample)
         {
-            CopySample(sample);
+            CopySample(sample, unitFolder);
             Environment.SetEnvironmentVariable("IQ_UNIT", unitFolder);
             Device device = new Device();
             Assert.True(device.ConnectServer());
@@ -265,7 +265,7 @@ namespace Companion.Tests
             return events.TryTake(out next, 5000) ? next : "(no event)";
         }
 
-        private void CopySample(string sample)
+        internal static void CopySample(string sample, string unitFolder)
         {
             string from = Path.Combine(RepositoryRoot(), "stubs", "iQUnit", "samples", sample);
             foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))

@@ -17,13 +17,22 @@ namespace Companion.Tests
     /// <summary>
     /// The web service stand-in on a free port of 127.0.0.1, over a fresh copy of its sample data.
     /// </summary>
-    public sealed class IqwsFixture : IDisposable
+    public class IqwsFixture : IDisposable
     {
         public IqwsFixture()
+            : this(state => state)
+        {
+        }
+
+        /// <summary>
+        /// Starts the stand-in over the sample data as the given function changes it.
+        /// </summary>
+        protected IqwsFixture(Func<string, string> change)
         {
             DataFolder = Path.Combine(Path.GetTempPath(), "iqws-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataFolder);
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(IQService).Assembly.Location), "iqws-data", "state.xml"), Path.Combine(DataFolder, "state.xml"));
+            string state = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(IQService).Assembly.Location), "iqws-data", "state.xml"));
+            File.WriteAllText(Path.Combine(DataFolder, "state.xml"), change(state));
             Service = new IQService(DataFolder, FreePort());
             Service.Start();
         }
