@@ -210,7 +210,9 @@ namespace ComponentFactory.Krypton.Toolkit
 
         internal static void Back(Control control, params PaletteBack[] states)
         {
-            control.BackColor = (Array.Find(states, s => !s.Color1.IsEmpty) ?? states[0]).Color1;
+            Color color = (Array.Find(states, s => !s.Color1.IsEmpty) ?? states[0]).Color1;
+            // A list cannot show what lies behind it: a transparent colour leaves the list's own.
+            control.BackColor = (color.A < 255 && control is ListControl) ? Color.Empty : color;
             PaletteBack withImage = Array.Find(states, s => s.Image != null);
             control.BackgroundImage = withImage?.Image;
             control.BackgroundImageLayout = (withImage != null && withImage.ImageStyle == PaletteImageStyle.Stretch) ? ImageLayout.Stretch : ImageLayout.Center;
