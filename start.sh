@@ -39,6 +39,8 @@ until curl -s -o /dev/null "http://127.0.0.1:$IQWS_PORT/files/"; do
 done
 
 export IQ_UNIT="$PWD/run/unit"
+# The file manager stand-in (stubs/Explorer/Explorer.exe) is found on the PATH.
+export PATH="$PWD/stubs/Explorer:$PATH"
 if [ -n "$DISPLAY" ]; then
     (cd "$GUI" && mono DorvodorCompanionGui.exe)
 else
