@@ -18,7 +18,7 @@ namespace Companion.Tests
     /// that IQ_UNIT names. Tests that set IQ_UNIT belong to this collection.
     /// </summary>
     [Collection("iQ unit")]
-    public class DeviceTests : IDisposable
+    public partial class DeviceTests : IDisposable
     {
         private const string InstallFolder = @"\Hard Disk\Dorvodor\Installation Files\";
         private static readonly Lazy<string> Cabs = new Lazy<string>(MakeCabs);
