@@ -16,6 +16,8 @@ fi
 if [ -f stubs/samples/make-cabs.sh ]; then
     bash stubs/samples/make-cabs.sh run/iqws/files
 fi
+# The newer companion's setup that the manifest links to is the stand-in stubs/CompanionSetup.
+cp stubs/CompanionSetup/bin/Debug/net48/iQCompanionSetup_x64.exe run/iqws/files/
 # The unit is plugged in when run/unit/unplugged.txt is renamed unit.txt, and unplugged again the
 # other way round.
 if [ -n "$1" ] || [ ! -d run/unit ]; then
