@@ -560,6 +560,14 @@ namespace Dorvodor.Companion.Gui
         }
 
         /// <summary>
+        /// Closing the main window is refused while this screen's task runs.
+        /// </summary>
+        public override bool IsTaskRunning
+        {
+            get { return installApplicationTask.IsBusy; }
+        }
+
+        /// <summary>
         /// Called when the button yes is to be displayed
         /// </summary>
         public override void Showing()

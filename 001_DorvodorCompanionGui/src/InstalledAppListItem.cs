@@ -27,7 +27,7 @@ namespace Dorvodor.Companion.Gui
             valueMember = apEx;
             displayMember = apEx.Description + " \r\n\t\t\t" +
                 Strings.String_Version + " " + apEx.Major + "." + apEx.Minor + "." + apEx.Build + "." + apEx.Revision + "\r\n\t\t\t";
-            if (apEx.RegistrationStatus >= RegistrationStatus.Registered)
+            if (apEx.RegistrationStatus == RegistrationStatus.Registered)
             {
                 displayMember += Strings.String_Registered;
             }

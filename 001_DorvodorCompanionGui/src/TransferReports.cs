@@ -48,6 +48,14 @@ namespace Dorvodor.Companion.Gui
             transferReportsTask.RunWorkerAsync();
         }
 
+        /// <summary>
+        /// Closing the main window is refused while this screen's task runs.
+        /// </summary>
+        public override bool IsTaskRunning
+        {
+            get { return transferReportsTask.IsBusy; }
+        }
+
         public override void Showing()
         {
             if (Program.MainForm.iQDevice.Connected)

@@ -354,6 +354,14 @@ namespace Dorvodor.Companion.Gui
         }
 
         /// <summary>
+        /// Closing the main window is refused while this screen's task runs.
+        /// </summary>
+        public override bool IsTaskRunning
+        {
+            get { return updateAppsTask.IsBusy || installAppsTask.IsBusy; }
+        }
+
+        /// <summary>
         /// Showing method before UpdateStatus is registered to tell UpdateStatus screen what needs to be updated
         /// </summary>
         public override void Showing()

@@ -57,7 +57,7 @@ namespace Companion.Tests
     public class InstalledAppListItemTests
     {
         [Theory]
-        [InlineData(RegistrationStatus.RegistrationStatusRentalActivated, 0, 0, "Registered")]
+        [InlineData(RegistrationStatus.Registered, 0, 0, "Registered")]
         [InlineData(RegistrationStatus.NotPurchased, 3, 10, "Unregistered, 7 tries left")]
         [InlineData(RegistrationStatus.NotPurchased, 10, 10, "Expired")]
         public void ShowsTheRegistrationStateOrTheTriesLeft(RegistrationStatus status, short usage, short maximum, string state)
