@@ -27,9 +27,20 @@ namespace Dorvodor.Companion.Gui
             BaseControlHeader.Values.Image = Properties.Resources.Information24;
         }
 
+        /// <summary>
+        /// The update check waits on this screen, so closing is refused while it shows.
+        /// </summary>
         public override bool IsTaskRunning
         {
-            get { return downloadSetupTask.IsBusy; }
+            get { return true; }
+        }
+
+        /// <summary>
+        /// An iQ that goes away answers for the user, so the update check can end.
+        /// </summary>
+        public override void DeviceDisconnecting()
+        {
+            Program.SetUserResponseEvent();
         }
 
         protected override void btnYes_Click(object sender, EventArgs e)
