@@ -30,7 +30,7 @@ namespace Companion.Tests
     /// unit plugged in after the main window shows.
     /// </summary>
     [Collection("iQ unit")]
-    public class CompanionTests : IClassFixture<CompanionIqwsFixture>, IDisposable
+    public partial class CompanionTests : IClassFixture<CompanionIqwsFixture>, IDisposable
     {
         private readonly CompanionIqwsFixture iqws;
         private readonly string unitFolder = Path.Combine(Path.GetTempPath(), "companion-unit-" + Guid.NewGuid().ToString("N"));
