@@ -4,10 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.Text;
 using System.Xml.Linq;
+using Dorvodor.Companion.iQDevice;
 using Dorvodor.Iqws;
 using IqwsServer;
 using Xunit;
@@ -71,9 +71,6 @@ namespace Companion.Tests
             this.fixture = fixture;
         }
 
-        [DllImport("CompanionHelper")]
-        private static extern int NativeFunc1(byte[] iv, int ivLength, string text, StringBuilder output, int capacity);
-
         /// <summary>
         /// A password as the companion sends it: encoded by NativeFunc1 with a new IV.
         /// </summary>
@@ -81,7 +78,7 @@ namespace Companion.Tests
         {
             byte[] iv = new System.Security.Cryptography.AesCryptoServiceProvider().IV;
             StringBuilder output = new StringBuilder(256);
-            Assert.Equal(0, NativeFunc1(iv, iv.Length, password, output, output.Capacity));
+            Assert.Equal(0, NativeMethods.NativeFunc1(iv, iv.Length, password, output, output.Capacity));
             return output.ToString();
         }
 
