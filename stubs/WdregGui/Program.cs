@@ -1,5 +1,7 @@
 // Stands in for wdreg_gui.exe, the USB driver installer that the installer's custom action (003) starts:
-// it logs its command line to the -log file and exits 0 when the -inf file is in its working folder, else 1.
+// it logs its command line to the -log file and exits 1 when the -inf file is not in its working folder. Else it exits 0,
+// or, for an install while DEVICE_INSTALL_STATE names the Windows device installation stand-in's state (stubs/SetupApi),
+// the value of that file's "Install.<inf>=" line.
 using System;
 using System.IO;
 using System.Linq;
@@ -30,7 +32,16 @@ namespace WdregGui
 				File.AppendAllText(log, "wdreg_gui.exe " + line + Environment.NewLine);
 			}
 
-			return inf != null && File.Exists(inf) ? 0 : 1;
+			if (inf == null || !File.Exists(inf))
+			{
+				return 1;
+			}
+
+			string state = Environment.GetEnvironmentVariable("DEVICE_INSTALL_STATE");
+			string result = args.Last() == "install" && File.Exists(state)
+				? File.ReadAllLines(state).FirstOrDefault(l => l.StartsWith("Install." + inf + "=", StringComparison.OrdinalIgnoreCase))
+				: null;
+			return result == null ? 0 : int.Parse(result.Substring(result.IndexOf('=') + 1));
 		}
 	}
 }

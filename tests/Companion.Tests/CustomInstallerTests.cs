@@ -30,6 +30,7 @@ namespace Companion.Tests
 
         public void Dispose()
         {
+            Environment.SetEnvironmentVariable("DEVICE_INSTALL_STATE", null);
             Directory.Delete(targetDir, true);
         }
 
@@ -45,6 +46,22 @@ namespace Companion.Tests
         {
             installer.Uninstall(null);
             Assert.Equal(new[] { Command("prolinkiq.inf", "uninstall") }, File.ReadAllLines(log));
+        }
+
+        // The second install fails with the iQ unplugged: the fallback puts prolinkiq.inf into the driver store and marks
+        // the old node without its driver for reinstall, keeping its other flags; a node with another problem stays.
+        [Fact]
+        public void FailedInstallMarksTheOldDriverNodeForReinstall()
+        {
+            string state = Path.Combine(targetDir, "devices.txt");
+            string otherNode = @"Node=USB\VID_18AB&PID_249C|10|0x00000000|no";
+            File.WriteAllLines(state, new[] { "Install.prolinkiq.inf=1", otherNode, @"Node=USB\VID_18AB&PID_249C&REV_0100,USB\VID_18AB&PID_249C|28|0x00000040|no" });
+            Environment.SetEnvironmentVariable("DEVICE_INSTALL_STATE", state);
+
+            installer.Install(new Hashtable());
+
+            Assert.Equal(new[] { "Install.prolinkiq.inf=1", otherNode, @"Node=USB\VID_18AB&PID_249C&REV_0100,USB\VID_18AB&PID_249C|28|0x00000060|no" }, File.ReadAllLines(state));
+            Assert.Equal("; placeholder\n", File.ReadAllText(Path.Combine(targetDir, "inf", "oem0.inf")));
         }
 
         private string Command(string inf, string action) => "wdreg_gui.exe -inf " + inf + " -log " + log + " " + action;
