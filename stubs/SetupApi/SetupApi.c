@@ -240,32 +240,42 @@ int SetupDiGetDeviceRegistryProperty(void *deviceInfoSet, const SP_DEVINFO_DATA 
 int SetupDiSetDeviceRegistryProperty(void *deviceInfoSet, const SP_DEVINFO_DATA *deviceInfoData, int property, const unsigned char *propertyBuffer, int propertyBufferSize)
 {
     const char *path = getenv("DEVICE_INSTALL_STATE");
-    char lines[MAX_NODES * 2][MAX_LINE];
+    char *text, *line, *next;
     unsigned int flags;
-    int count = 0, nodeNumber = 0, i;
-    Node node;
+    int nodeNumber = 0;
+    long size;
+    Node node, other;
     FILE *file;
     if (!node_of(deviceInfoSet, deviceInfoData, &node))
         return 0;
     if (property != SPDRP_CONFIGFLAGS || propertyBuffer == NULL || propertyBufferSize != 4)
         return fail(ERROR_INVALID_PARAMETER);
     memcpy(&flags, propertyBuffer, 4);
-    if ((file = fopen(path, "r")) == NULL)
+    if ((file = fopen(path, "rb")) == NULL)
         return fail(ERROR_FILE_NOT_FOUND);
-    while (count < MAX_NODES * 2 && fgets(lines[count], MAX_LINE, file) != NULL) {
-        lines[count][strcspn(lines[count], "\r\n")] = '\0';
-        count++;
-    }
+    fseek(file, 0, SEEK_END);
+    size = ftell(file);
+    rewind(file);
+    text = malloc(size + 1);
+    text[fread(text, 1, size, file)] = '\0';
     fclose(file);
-    if ((file = fopen(path, "w")) == NULL)
+    if ((file = fopen(path, "w")) == NULL) {
+        free(text);
         return fail(ERROR_FILE_NOT_FOUND);
-    for (i = 0; i < count; i++) {
-        if (strncmp(lines[i], "Node=", 5) == 0 && ++nodeNumber == (int)deviceInfoData->DevInst)
+    }
+    /* Node lines are numbered as read_nodes numbers them: only those that parse. */
+    for (line = text; *line; line = next) {
+        next = line + strcspn(line, "\n");
+        if (*next)
+            *next++ = '\0';
+        line[strcspn(line, "\r")] = '\0';
+        if (strncmp(line, "Node=", 5) == 0 && parse_node(line + 5, &other) && ++nodeNumber == (int)deviceInfoData->DevInst)
             fprintf(file, "Node=%s|%u|0x%08x|%s\n", node.ids, node.problem, flags, node.plugged ? "yes" : "no");
         else
-            fprintf(file, "%s\n", lines[i]);
+            fprintf(file, "%s\n", line);
     }
     fclose(file);
+    free(text);
     return 1;
 }
 
