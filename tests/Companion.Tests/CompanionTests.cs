@@ -121,9 +121,15 @@ namespace Companion.Tests
         /// <summary>
         /// What Program.Main sets up before Application.Run, with the web client pointed at the
         /// stand-in; the main window is shown, with the message loop's synchronization context.
+        /// Mono's context posts through one control, made on the thread of the process's first
+        /// control, which may be another test's thread, where nothing runs what is posted: it gets
+        /// a control of this thread, as the program's message loop has it on the main thread.
         /// </summary>
         private void StartCompanion()
         {
+            Control poster = new Control();
+            poster.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, poster);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Environment.SetEnvironmentVariable("IQ_UNIT", unitFolder);
             Program.IQWebClient = new IqWebConnection(iqws.Service.ServiceAddress);
