@@ -27,12 +27,17 @@ namespace IqwsServer
             }
         }
 
+        /// <summary>
+        /// Writes beside the file and then moves over it, so that a reader never finds it half written.
+        /// </summary>
         public void Save(string path)
         {
-            using (FileStream stream = File.Create(path))
+            string written = path + ".new";
+            using (FileStream stream = File.Create(written))
             {
                 new XmlSerializer(typeof(ServiceData)).Serialize(stream, this);
             }
+            File.Replace(written, path, null);
         }
     }
 
