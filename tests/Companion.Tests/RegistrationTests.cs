@@ -118,7 +118,9 @@ namespace Companion.Tests
                 WaitFor(() => !update.btnYes.Enabled);
                 Named<TextBox>(update, "TextBoxNewPassword1").Text = Named<TextBox>(update, "TextBoxNewPassword2").Text = "secret8";
                 update.btnYes.PerformClick();
-                WaitFor(() => User(own, "jsmith").Attribute("Password").Value == "secret8");
+                // The screen's answer, and its message box, come after the service has saved.
+                WaitFor(() => Named<Control>(update, "ErrorLabel").Text == Strings.String_PasswordUpdateSuccess);
+                Assert.Equal("secret8", User(own, "jsmith").Attribute("Password").Value);
             }
         }
 
