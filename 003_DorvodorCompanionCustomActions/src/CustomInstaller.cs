@@ -91,6 +91,10 @@ namespace Dorvodor.Companion.CustomActions
 				// Throwing from Install makes the installer roll back.
 				throw new InstallException(e.Message);
 			}
+			finally
+			{
+				process.Dispose();
+			}
 		}
 
 		public override void Uninstall(IDictionary savedState)
@@ -109,6 +113,7 @@ namespace Dorvodor.Companion.CustomActions
 				process.StartInfo.WorkingDirectory = driverDir;
 				process.Start();
 				process.WaitForExit();
+				process.Dispose();
 			}
 			catch (Exception e)
 			{
@@ -166,7 +171,7 @@ namespace Dorvodor.Companion.CustomActions
 				IntPtr deviceList = NativeMethods.SetupDiGetClassDevs(ref interfaceClassGuid, null, IntPtr.Zero, 0);
 				// SetupDiGetClassDevs returns INVALID_HANDLE_VALUE (-1) on failure. In that case
 				// there is no list to enumerate or destroy.
-				if (deviceList.ToInt32() == -1)
+				if (deviceList.ToInt64() == -1)
 				{
 					return;
 				}
