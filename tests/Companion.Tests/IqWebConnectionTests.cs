@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text;
@@ -207,6 +208,23 @@ namespace Companion.Tests
         public void GetServerTime_IsTheServiceClock()
         {
             Assert.InRange(Connect().GetServerTime(), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+        }
+
+        /// <summary>
+        /// The certificate check that a call puts in place names only the web service's host: an
+        /// update file's server keeps the default check.
+        /// </summary>
+        [Fact]
+        public void AfterACall_OnlyTheServiceHostGetsTheServiceCertificateCheck()
+        {
+            HttpWebRequest download = (HttpWebRequest)WebRequest.Create("https://downloads.example.net/files/bundle6.cab");
+            HttpWebRequest service = (HttpWebRequest)WebRequest.Create("https://127.0.0.1/iqws/service.svc");
+            Connect().GetServerTime();
+            RemoteCertificateValidationCallback check = ServicePointManager.ServerCertificateValidationCallback;
+
+            Assert.True(check(download, null, null, SslPolicyErrors.None));
+            Assert.False(check(download, null, null, SslPolicyErrors.RemoteCertificateChainErrors));
+            Assert.False(check(service, null, null, SslPolicyErrors.None));
         }
 
         [Fact]

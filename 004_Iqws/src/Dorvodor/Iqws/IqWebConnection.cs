@@ -22,6 +22,7 @@ namespace Dorvodor.Iqws
         private short privateDeviceProductId;
         private string privateProductKey;
         private IQServiceClient service1;
+        private MyCertPolicy certPolicy;
         private string endPointAddress = string.Empty;
 
         public IqWebConnection()
@@ -48,9 +49,10 @@ namespace Dorvodor.Iqws
             // The client is created on first use and then reused; the endpoint cannot change after
             // that.
             if ( service1 == null ) {
-                // This replaces the process-wide ServicePointManager callback, so it affects every
-                // HTTPS request in the application, not just this connection.
-                MyCertPolicy.Set();
+                // This replaces the process-wide ServicePointManager callback; requests to other
+                // servers than this connection's keep the callback it replaced, which Dispose puts
+                // back.
+                certPolicy = MyCertPolicy.Set(new Uri(endPointAddress).Host);
                 // The binding is looked up by name in the application configuration file; a
                 // missing entry throws here on the first call.
                 service1 = new IQServiceClient(new BasicHttpBinding("BasicHttpBinding_IIQService"), new EndpointAddress(endPointAddress));
@@ -69,10 +71,12 @@ namespace Dorvodor.Iqws
 
         private void Dipose(bool isDisposing)
         {
-            // Dispose only drops the reference and never closes the channel; the finalizer path
-            // does nothing because the client may already be finalized.
+            // Dispose aborts the channel, which releases it at once, and drops the reference; the
+            // finalizer path does nothing because the client may already be finalized.
             if ( isDisposing && service1 != null) {
+                service1.Abort();
                 service1 = null;
+                certPolicy.Restore();
             }
         }
 
@@ -457,10 +461,13 @@ namespace Dorvodor.Iqws
 
             // save the original policy so I can leave things cleaner than I found them
             private readonly RemoteCertificateValidationCallback OriginalPolicy;
+            // the web service's host, the only server that the subject check below applies to
+            private readonly string ServiceHost;
 
-            private MyCertPolicy (RemoteCertificateValidationCallback originalValidationPolicy)
+            private MyCertPolicy (RemoteCertificateValidationCallback originalValidationPolicy, string serviceHost)
             {
                 this.OriginalPolicy = originalValidationPolicy;
+                this.ServiceHost = serviceHost;
                 return;
             }
 
@@ -471,8 +478,13 @@ namespace Dorvodor.Iqws
                 return problem == 0;
             }
 
-            private static bool CheckServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+            private bool CheckServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
             {
+                // Other servers get the callback that was in place before, or the default check.
+                HttpWebRequest request = sender as HttpWebRequest;
+                if ( request == null || string.Compare(request.RequestUri.Host, ServiceHost, StringComparison.OrdinalIgnoreCase) != 0 ) {
+                    return OriginalPolicy != null ? OriginalPolicy(sender, certificate, chain, sslPolicyErrors) : sslPolicyErrors == SslPolicyErrors.None;
+                }
 
                 // Any chain, name or availability error rejects the server before the subject is
                 // checked.
@@ -491,11 +503,12 @@ namespace Dorvodor.Iqws
                 return false;
             }
 
-            public static void Set ()
+            public static MyCertPolicy Set (string serviceHost)
             {
                 // add a function to be called for certificate related events
-                ServicePointManager.ServerCertificateValidationCallback = CheckServerCertificate;
-
+                MyCertPolicy policy = new MyCertPolicy(ServicePointManager.ServerCertificateValidationCallback, serviceHost);
+                ServicePointManager.ServerCertificateValidationCallback = policy.CheckServerCertificate;
+                return policy;
             }
 
             /// <summary>
