@@ -58,12 +58,15 @@ namespace Dorvodor.Companion.Controls
         /// <returns>   System.Int32 width of the string</returns>   
         public Int32 GetTextWidth(string Text, System.Drawing.Font font)
         {
-            Button TestLabel = new Button();
-            TestLabel.Text = Text;
-            TestLabel.Font = font;
-            SizeF textSize = TestLabel.CreateGraphics().MeasureString(TestLabel.Text, (System.Drawing.Font)font);
-            // Adds a 20 pixel margin after rounding: a width of 180.6 gives 181 + 20 = 201.
-            return (Convert.ToInt32(textSize.Width) + 20);
+            using (Button TestLabel = new Button())
+            using (Graphics graphics = TestLabel.CreateGraphics())
+            {
+                TestLabel.Text = Text;
+                TestLabel.Font = font;
+                SizeF textSize = graphics.MeasureString(TestLabel.Text, (System.Drawing.Font)font);
+                // Adds a 20 pixel margin after rounding: a width of 180.6 gives 181 + 20 = 201.
+                return (Convert.ToInt32(textSize.Width) + 20);
+            }
         }
 
         /// <summary>      

@@ -99,8 +99,9 @@ namespace Dorvodor.Companion.Controls
         public void SetItemStatus(string text)
         {
             Double TextSize;
+            Graphics graphics = this.statusLabel.CreateGraphics();
 
-            SizeF sz = this.statusLabel.CreateGraphics().MeasureString(text, statusLabel.StateCommon.ShortText.Font);
+            SizeF sz = graphics.MeasureString(text, statusLabel.StateCommon.ShortText.Font);
 
             TextSize = sz.Width;
 
@@ -122,7 +123,7 @@ namespace Dorvodor.Companion.Controls
                     this.statusLabel.Values.Text = string.Empty;
                     foreach (string item in strText)
                     {
-                        sz = this.statusLabel.CreateGraphics().MeasureString(this.statusLabel.Values.Text + item, statusLabel.StateCommon.ShortText.Font);
+                        sz = graphics.MeasureString(this.statusLabel.Values.Text + item, statusLabel.StateCommon.ShortText.Font);
                         if (sz.Width < maxStatusWidth)
                         {
                             this.statusLabel.Values.Text += item + " ";
@@ -137,6 +138,7 @@ namespace Dorvodor.Companion.Controls
                 // height.
                 this.percentLabel.Top = this.statusLabel.Top + (this.statusLabel.Height - this.percentLabel.Height) / 2;
             }
+            graphics.Dispose();
         }
 
         private void DetailItem_Resize(object sender, EventArgs e)

@@ -13,8 +13,8 @@ namespace Dorvodor.Companion.Controls
         #region private working fields...
         /// <summary>
         /// Animation frame read by OnPaint. Values 1 to 8 pick a waiting bitmap and anything else
-        /// picks none. OnPaint wraps back to 1 once the counter reaches 8, so frame 8 appears only
-        /// after Done sets it.
+        /// picks none. OnPaint wraps back to 1 once the counter reaches 8, so frame 8 never
+        /// appears. Done sets 0, which OnPaint keeps until StartStatusUpdate starts the next item.
         /// </summary>
         private int waitingStep = 1;
         private System.Windows.Forms.Timer timerUpdate;
@@ -50,10 +50,13 @@ namespace Dorvodor.Companion.Controls
         {
             // Returns the pixel size of Text in the given font, measured with the Graphics of a
             // freshly created Button rather than any shown control.
-            Button TestLabel = new Button();
-            TestLabel.Text = Text;
-            TestLabel.Font = font;
-            return TestLabel.CreateGraphics().MeasureString(TestLabel.Text, (System.Drawing.Font)font);
+            using (Button TestLabel = new Button())
+            using (Graphics graphics = TestLabel.CreateGraphics())
+            {
+                TestLabel.Text = Text;
+                TestLabel.Font = font;
+                return graphics.MeasureString(TestLabel.Text, (System.Drawing.Font)font);
+            }
         }
         /// <summary>
         /// Grows the list to at least count items and keeps items already created as they are; a
@@ -233,7 +236,10 @@ namespace Dorvodor.Companion.Controls
             // Width is measured in Tahoma 12 bold. CurrentMaxWidth only grows and RemoveAllEntries
             // leaves it in place, so every row, including later ones, lines up its percent and
             // mark columns on the widest text seen.
-            CurrentTextSize = GetTextSize(msg, new Font("Tahoma", 12F, FontStyle.Bold)).Width;
+            using (Font font = new Font("Tahoma", 12F, FontStyle.Bold))
+            {
+                CurrentTextSize = GetTextSize(msg, font).Width;
+            }
 
 
             if (CurrentTextSize > CurrentMaxWidth)
@@ -274,7 +280,7 @@ namespace Dorvodor.Companion.Controls
 
                 return;
             }//if (this.InvokeRequired)
-            for (int i = 0; i < this.MaxStatusLabelCount; i++)
+            for (int i = 0; i < StatusLabelCollection.Count; i++)
             {
                 ((DetailItem)StatusLabelCollection[i]).Dispose();
             }
@@ -323,6 +329,7 @@ namespace Dorvodor.Companion.Controls
 
             this.mutex.WaitOne();
             this.activeIndex = index;
+            this.waitingStep = 1;
             this.timerUpdate.Enabled = true;
             this.StatusUpdateActive = true;
             this.mutex.ReleaseMutex();
@@ -385,9 +392,8 @@ namespace Dorvodor.Companion.Controls
 
                 return;
             }//if (this.InvokeRequired)
-            // Puts the frame counter on the last frame; OnPaint draws frame 8 next and then wraps
-            // to 1.
-            waitingStep = 8;
+            // Stops the animation, so OnPaint draws no frame over the mark.
+            waitingStep = 0;
             ((DetailItem)StatusLabelCollection[index]).SetBitmap(Resources.Checked__Green);
 
         }
@@ -423,7 +429,7 @@ namespace Dorvodor.Companion.Controls
 
                 return;
             }//if (this.InvokeRequired)
-            waitingStep = 8;
+            waitingStep = 0;
             if (bShowError == true)
             {
                 img = Dorvodor.Companion.Controls.Properties.Resources.Close__Red;
@@ -554,8 +560,11 @@ namespace Dorvodor.Companion.Controls
                     }
                 }
                 // Counter wraps: 7 becomes 8 and is reset to 1, so the timer loop shows frames 1
-                // to 7.
-                this.waitingStep++;
+                // to 7. A stopped animation (0) stays stopped.
+                if (this.waitingStep > 0)
+                {
+                    this.waitingStep++;
+                }
                 if (this.waitingStep >= 8)
                 {
                     this.waitingStep = 1;

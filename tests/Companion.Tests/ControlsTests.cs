@@ -75,6 +75,9 @@ namespace Companion.Tests
                 Assert.Equal("Installing System Bundle 6", details.GetCurrentStatusText());
                 details.Done(1, true);
                 details.Done(2, false);
+                // A repaint after the update stops draws no waiting frame over the active item's mark.
+                details.StopStatusUpdate();
+                details.Refresh();
 
                 int[] marks = items.Select(i => CentrePixel(Child<PictureBox>(i, "statusPictureBox").Image)).ToArray();
                 Assert.Equal(new[] { CentrePixel(Resources.Checked__Green), CentrePixel(Resources.Close__Red), CentrePixel(Resources.Checked__Green) }, marks);
