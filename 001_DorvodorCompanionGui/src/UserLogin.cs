@@ -133,7 +133,8 @@ namespace Dorvodor.Companion.Gui
 
     /// <summary>
     /// The No button is relabelled by the flow. With no owner it submits the typed user ID for a
-    /// reset, and with an owner it sets a new password.
+    /// reset, and on the set-new-password screen (both password boxes shown) it sets a new
+    /// password. A click while its task still runs is ignored.
     /// </summary>
     protected override void btnNo_Click( object sender, EventArgs e )
     {
@@ -141,14 +142,15 @@ namespace Dorvodor.Companion.Gui
       System.Security.Cryptography.AesCryptoServiceProvider aesCryptoProvider = new System.Security.Cryptography.AesCryptoServiceProvider();
       ErrorLabel.Text = string.Empty;
 
-      if ( Device.OwnerUserID.Length == 0 )
+      if ( Device.OwnerUserID.Length == 0 && !kryptonTextBoxPass2.Visible )
       {
         // In this mode kryptonTextBoxPass1 is the existing-user-ID field, with PasswordChar
         // cleared. It lowercases whatever is typed.
         userid = kryptonTextBoxPass1.Text;
-        taskResetPassword.RunWorkerAsync();
+        if ( !taskResetPassword.IsBusy )
+          taskResetPassword.RunWorkerAsync();
       }
-      else
+      else if ( !taskSetNewPassword.IsBusy )
       {
         //Encrypt new password
         iQDevice.NativeMethods.NativeFunc1(aesCryptoProvider.IV, aesCryptoProvider.IV.Length, kryptonTextBoxPass1.Text, newPassword, newPassword.Capacity);
@@ -157,6 +159,7 @@ namespace Dorvodor.Companion.Gui
         password = newPassword.ToString();
         taskSetNewPassword.RunWorkerAsync();
       }
+      aesCryptoProvider.Dispose();
     }
 
     protected override void btnLogin_Click( object sender, EventArgs e )
@@ -169,6 +172,7 @@ namespace Dorvodor.Companion.Gui
         System.Security.Cryptography.AesCryptoServiceProvider aesCryptoProvider = new System.Security.Cryptography.AesCryptoServiceProvider();
         StringBuilder newPassword = new StringBuilder(256);
         iQDevice.NativeMethods.NativeFunc1(aesCryptoProvider.IV, aesCryptoProvider.IV.Length, TextBoxPassword.Text, newPassword, newPassword.Capacity);
+        aesCryptoProvider.Dispose();
         password = newPassword.ToString();
         // The panel stays hidden until the completion handler shows it again.
         kryptonPanel1.Visible = false;
@@ -202,7 +206,7 @@ namespace Dorvodor.Companion.Gui
       else
       {
         btnNo.Enabled = false;
-        if ( Program.MainForm.iQDevice.OwnerUserID.Length == 0 )
+        if ( Program.MainForm.iQDevice.OwnerUserID.Length == 0 && !kryptonTextBoxPass2.Visible )
         {
           userid = kryptonTextBoxPass1.Text;
           if ( kryptonTextBoxPass1.Text.Length > 5 )
@@ -369,8 +373,9 @@ namespace Dorvodor.Companion.Gui
         if ( (Iqws.IqwsErrorCode)e.Result == Iqws.IqwsErrorCode.IQWS_OK )
         {
           Iqws.UserInfo userDetails;
-          // User details are only stored when GetUser returns 0.
-          if(Program.IQWebClient.GetUser(Program.MainForm.iQDevice.LoggedInUserID, out userDetails) == 0)
+          // User details are only stored when GetUser returns 0. LoggedInUserID is set only on
+          // completion, so the user ID just authenticated is asked for.
+          if(Program.IQWebClient.GetUser(userid, out userDetails) == 0)
             Program.MainForm.iQDevice.IQUserInfo = userDetails;
         }
       }
@@ -384,11 +389,13 @@ namespace Dorvodor.Companion.Gui
    //Authenticate User 
     private void userLoginAuthenticateTask_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
     {
+      // A worker that threw (the network is down, say) failed with 1, as its catch sets.
+      object result = e.Error == null ? e.Result : 1;
       HideBusyWindow();
       kryptonPanel1.Visible =  true;
       // This stores the value that was sent, even when authentication fails.
       Device.Password = password;
-      if ( e.Result != null && ( (Iqws.IqwsErrorCode)e.Result == Iqws.IqwsErrorCode.IQWS_OK ) )
+      if ( result != null && ( (Iqws.IqwsErrorCode)result == Iqws.IqwsErrorCode.IQWS_OK ) )
       {
         Program.MainForm.iQDevice.LoggedInUserID = userid;
         // Registration, remember-me and saving the settings only apply when the device already has
@@ -422,15 +429,17 @@ namespace Dorvodor.Companion.Gui
         base.btnLogin_Click( sender, e );
         return;
       }
-      else if ( (Iqws.IqwsErrorCode)e.Result == Iqws.IqwsErrorCode.IQWS_PASSWORD_RESET_REQUIRED )
+      else if ( (Iqws.IqwsErrorCode)result == Iqws.IqwsErrorCode.IQWS_PASSWORD_RESET_REQUIRED )
       {
+        // The new password is set for this user, who may not own the device yet.
+        Program.MainForm.iQDevice.LoggedInUserID = userid;
         ShowResetPasswordScreen();
         return;
       }
       else
       {
         string error_message = string.Empty;
-        if ( (Iqws.IqwsErrorCode)e.Result == Iqws.IqwsErrorCode.IQWS_NOT_REGISTERED )
+        if ( (Iqws.IqwsErrorCode)result == Iqws.IqwsErrorCode.IQWS_NOT_REGISTERED )
         {
           error_message = Strings.ScreenController_FailedToAuthenticate;
         }
@@ -470,7 +479,8 @@ namespace Dorvodor.Companion.Gui
     {
       string resetPasswordMsg = "<p style=\"text-indent: 2em;\"><font size=\"4\" face=\"Verdana\" color=\"MidnightBlue\"> </br></br>" +
              Strings.String_UseTemporaryPassword + "</br></font></p>";
-      Iqws.IqwsErrorCode ec = (Iqws.IqwsErrorCode)e.Result;
+      // A worker that threw failed with 1, as its catch sets.
+      Iqws.IqwsErrorCode ec = e.Error == null ? (Iqws.IqwsErrorCode)e.Result : (Iqws.IqwsErrorCode)1;
       // Code 212 gets the contact-customer-service text and heading, and any other nonzero code
       // gets the failure text.
       if ( ( int )ec == 212 )
@@ -479,7 +489,7 @@ namespace Dorvodor.Companion.Gui
         Strings.String_ContactCSToResetPassword + "</br></font></p>";
         Heading = Strings.String_ContactCustomerServiceCaption;
       }
-      else if( (int)e.Result != 0 )
+      else if( (int)ec != 0 )
       {
         resetPasswordMsg = "<p style=\"text-indent: 2em;\"><font size=\"4\" face=\"Verdana\" color=\"DarkRed\"> </br></br>" +
           Strings.String_FailedToResetPassword + "</br></font></p>";
@@ -504,8 +514,8 @@ namespace Dorvodor.Companion.Gui
 
         iQDevice.NativeMethods.NativeFunc2(password, newBuff, password.Length);
         iQDevice.NativeMethods.NativeFunc2(Device.Password, oldBuff, Device.Password.Length);
-        // This sends the owner ID, the current Device.Password and the new password.
-        e.Result = Program.IQWebClient.UpdatePassword( Device.OwnerUserID, Device.Password, password);
+        // This sends the logged-in user ID, the current Device.Password and the new password.
+        e.Result = Program.IQWebClient.UpdatePassword( Device.LoggedInUserID, Device.Password, password);
       }
       catch ( Exception )
       {
@@ -515,8 +525,10 @@ namespace Dorvodor.Companion.Gui
     //Set new password call
     private void taskSetNewPassword_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
     {
+      // A worker that threw failed with 1, as DoWork sets first.
+      int result = e.Error == null ? ( int )e.Result : 1;
       HideBusyWindow();
-      if ( ( int )e.Result == 0 )
+      if ( result == 0 )
       {
         if (!Program.MainForm.iQDevice.IsDeviceServerOld)
         {
@@ -530,7 +542,7 @@ namespace Dorvodor.Companion.Gui
       else
       {
         ErrorLabel.Visible = true;
-        if ( (int)e.Result == 3 )// Password same as temporary password
+        if ( result == 3 )// Password same as temporary password
         {
           ErrorLabel.Text = Strings.String_PasswordSameAsTemporaryPassword;
         }

@@ -30,7 +30,56 @@ namespace Companion.Tests
                 WaitForScreen(ScreenID.SCREEN_REGISTER_IQ_SUCCESS);
                 Assert.Equal("REGISTERED mjones", mainForm.iQDevice.ProductStatus + " " + mainForm.iQDevice.OwnerUserID);
                 Assert.Equal("mjones", ServiceState(own).Descendants("Unit").Single(u => (string)u.Attribute("Serial") == "100001").Attribute("Owner").Value);
+                Assert.Equal("mjones@example.com", mainForm.iQDevice.IQUserInfo.Email);
             }
+        }
+
+        /// <summary>
+        /// A user who forgot the password gets a temporary one by user ID (a second click while the
+        /// reset runs is ignored), logs in with it, sets a new one and registers the shipped unit.
+        /// </summary>
+        [Fact]
+        public void ANewOwnerSetsANewPasswordAfterAResetAndRegistersTheUnit()
+        {
+            using (CompanionIqwsFixture own = new CompanionIqwsFixture())
+            {
+                PlugIn("shipped", own);
+                WaitForScreen(ScreenID.SCREEN_REGISTER_IQ_QUESTION).btnYes.PerformClick();
+                BaseCompanionControl login = WaitForScreen(ScreenID.SCREEN_USER_LOGIN);
+                Click(Named<Control>(login, "kryptonForgotCredentialsLinkLabel"));
+                Named<TextBox>(login, "kryptonTextBoxPass1").Text = "mjones";
+                login.btnNo.PerformClick();
+                login.btnNo.PerformClick();
+                WaitFor(() => !login.btnNo.Visible);
+                login.btnYes.PerformClick();
+                LogIn("mjones", User(own, "mjones").Attribute("Password").Value);
+                WaitFor(() => login.Heading == Strings.String_SetNewPassword);
+                Named<TextBox>(login, "kryptonTextBoxPass1").Text = Named<TextBox>(login, "kryptonTextBoxPass2").Text = "newpass7";
+                login.btnNo.PerformClick();
+
+                WaitForScreen(ScreenID.SCREEN_REGISTER_IQ_CONFIRM).btnYes.PerformClick();
+                WaitForScreen(ScreenID.SCREEN_REGISTER_IQ_SUCCESS);
+                Assert.Equal("newpass7 false", User(own, "mjones").Attribute("Password").Value + " " + User(own, "mjones").Attribute("MustChangePassword").Value);
+                Assert.Equal("REGISTERED mjones", mainForm.iQDevice.ProductStatus + " " + mainForm.iQDevice.OwnerUserID);
+            }
+        }
+
+        /// <summary>
+        /// With the web service out of reach, a login and a password reset end in their failure.
+        /// </summary>
+        [Fact]
+        public void LoginAndPasswordResetFailWhileTheServiceIsOutOfReach()
+        {
+            PlugIn("registered");
+            WaitForScreen(ScreenID.SCREEN_APPLICATION_SOFTWARE_OUT_OF_DATE);
+            mainForm.ShowScreen(Program.ScreenController.GetNextScreenToShow(new UserClickedEventArgs(ButtonType.BUTTON_TYPE_MAIN_SCREEN_MANAGE_USER, ScreenID.SCREEN_MAIN_SCREEN_PAGE2)));
+            Program.IQWebClient = new IqWebConnection("http://127.0.0.1:" + IqwsFixture.FreePort() + "/iqws/service.svc");
+            BaseCompanionControl login = LogIn(null, "secret1");
+            WaitFor(() => Named<Control>(login, "ErrorLabel").Text == Strings.ScreenController_AuthenticationFailedMessage + Environment.NewLine + Strings.ScreenController_InternetConnectedMsg + ".");
+
+            Click(Named<Control>(login, "kryptonForgotCredentialsLinkLabel"));
+            Assert.True(Named<Control>(login, "BusyControlPanel").Visible);
+            WaitFor(() => !Named<Control>(login, "BusyControlPanel").Visible);
         }
 
         /// <summary>
@@ -102,7 +151,7 @@ namespace Companion.Tests
                 BaseCompanionControl login = LogIn(null, "wrongpw");
                 WaitFor(() => Named<Control>(login, "ErrorLabel").Text == Strings.ScreenController_FailedToAuthenticate);
 
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Named<Control>(login, "kryptonForgotCredentialsLinkLabel"), new object[] { EventArgs.Empty });
+                Click(Named<Control>(login, "kryptonForgotCredentialsLinkLabel"));
                 WaitFor(() => User(own, "jsmith").Attribute("MustChangePassword").Value == "true");
                 login.btnYes.PerformClick();
                 LogIn(null, User(own, "jsmith").Attribute("Password").Value);
@@ -219,6 +268,11 @@ namespace Companion.Tests
             {
                 box.AppendText(c.ToString());
             }
+        }
+
+        private static void Click(Control link)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
         }
 
         private static T Named<T>(Control parent, string name) where T : Control
