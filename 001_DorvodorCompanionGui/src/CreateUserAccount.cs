@@ -49,8 +49,8 @@ namespace Dorvodor.Companion.Gui
             {
                 // Reading this property rewrites the shared userInfo from the screen fields, and
                 // Invoke runs that copy on the UI thread so it is safe to read from any thread.
-                // Country comes from SelectedText here, not from SelectedValue as in btnYes_Click,
-                // and the password is left as it is.
+                // Country comes from SelectedValue, as in btnYes_Click, and the password is left as
+                // it is.
                 this.Invoke((MethodInvoker)delegate
                 {
                     userInfo.FullName = TextBoxFullName.Text;
@@ -59,7 +59,10 @@ namespace Dorvodor.Companion.Gui
                     userInfo.Address2 = TextBoxAddress2.Text;
                     userInfo.City = TextBoxCity.Text;
                     userInfo.State = TextBoxState.Text;
-                    userInfo.Country = ComboBoxCountry.SelectedText;
+                    if (ComboBoxCountry.SelectedValue != null)
+                    {
+                        userInfo.Country = ComboBoxCountry.SelectedValue.ToString();
+                    }
                     userInfo.Zip = TextBoxZIP.Text;
                     userInfo.Phone = TextBoxPhone.Text;
                     userInfo.Email = TextBoxEmail.Text;
@@ -270,6 +273,7 @@ namespace Dorvodor.Companion.Gui
                     NativeMethods.NativeFunc1(provider.IV, provider.IV.Length, TextBoxNewPassword1.Text,
                         encPasswordCache, encPasswordCache.Capacity);
                     userInfo.Password = encPasswordCache.ToString();
+                    provider.Dispose();
                 }
 
                 createAccountandRegisteriQTask.RunWorkerAsync();
@@ -533,11 +537,12 @@ namespace Dorvodor.Companion.Gui
                 if(bPersonalInfoChanged == true)
                 {
                     // The personal info and the password are sent as separate calls. When both
-                    // changed, e.Result ends with the password call's result.
+                    // changed, the password is sent only after the personal info was saved, so
+                    // e.Result holds the first failure.
                     e.Result = Program.IQWebClient.UpdateUser(userInfo);
                 }
 
-                if(bPasswordChanged == true)
+                if(bPasswordChanged == true && (e.Result == null || (int)e.Result == 0))
                 {
                     // The password change uses the device's current owner ID and stored password
                     // along with the newly encoded one.
@@ -553,10 +558,12 @@ namespace Dorvodor.Companion.Gui
         private void createAccountandRegisteriQTask_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             string completed_msg;
+            // A worker that threw (the web service out of reach, say) failed with 1.
+            object result = e.Error == null ? e.Result : 1;
             HideBusyWindow();
             ErrorLabel.Top = UserWindowHeight - 70;
 
-            if ((IqwsErrorCode)e.Result == IqwsErrorCode.IQWS_ERR_NONE)
+            if ((IqwsErrorCode)result == IqwsErrorCode.IQWS_ERR_NONE)
             {
                 // On success the device keeps this screen's userInfo object, including the encoded
                 // password. Until a new password is sent, userInfo.Password is null and the
@@ -613,7 +620,7 @@ namespace Dorvodor.Companion.Gui
             }
             else
             {
-                switch ((IqwsErrorCode)e.Result)
+                switch ((IqwsErrorCode)result)
                 {
                     // Field-specific codes are reported with that field's label, for example
                     // String_InvalidParameter + "Phone Number".

@@ -255,6 +255,11 @@ namespace Dorvodor.Companion.Gui
                     btnYes.Enabled = false;
                 }
             }
+            else
+            {
+                // A box cleared completely leaves the key short.
+                btnYes.Enabled = false;
+            }
         }
 
         private void TextBox_OnFocus(object sender, EventArgs e)
@@ -522,9 +527,11 @@ namespace Dorvodor.Companion.Gui
 
         private void registerApplicationTask_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A worker that threw (the web service out of reach, say) met an exception.
+            IqwsErrorCode result = e.Error == null ? (IqwsErrorCode)e.Result : IqwsErrorCode.EXCEPTION_ENCOUNTERED;
             HideBusyWindow();
             Heading = Strings.SoftwareRegisteration_Heading;
-            if ((IqwsErrorCode)e.Result == IqwsErrorCode.NO_ERROR)
+            if (result == IqwsErrorCode.NO_ERROR)
             {
                 UserClickedEventArgs userEventArgs = new UserClickedEventArgs(ButtonType.BUTTON_TYPE_YES, ScreenID.SCREEN_ENTER_PRODUCT_KEY);
 
@@ -653,7 +660,7 @@ namespace Dorvodor.Companion.Gui
                 btnCreateUserAccount.Visible = true;
                 btnCreateUserAccount.Left = (this.Width - btnCreateUserAccount.Width) / 2;
                 string showMessageString; 
-                switch (((IqwsErrorCode)e.Result))
+                switch (result)
                 {
                     case IqwsErrorCode.INVALID_CREDENTIALS:
                         Heading = Strings.ScreenController_AuthenticationFailed;
@@ -687,7 +694,7 @@ namespace Dorvodor.Companion.Gui
                     case IqwsErrorCode.ACTIVATION_CODES_MISSING:
                     case IqwsErrorCode.NO_FLASH_UPDATE_REQURIED:
                          Heading = Strings.String_InstallApplicationCaption;
-                        if (((IqwsErrorCode)e.Result) == IqwsErrorCode.ACTIVATION_CODES_MISSING)
+                        if (result == IqwsErrorCode.ACTIVATION_CODES_MISSING)
                         {
                             showMessageString = "<p style=\"text-indent: 2em;\"><font size=\"4\" face=\"Verdana\" color=\"black\"> </br></br>" + Strings.String_RegisteredNotInstalled + "</br></br><bold>" + Strings.String_WantToInstall + " </bold><strong>" + appDescription + " Version " + appMajorNo.ToString() + "." + appMinorNo.ToString() + " </strong>?</font></p>";
                         }
@@ -705,7 +712,7 @@ namespace Dorvodor.Companion.Gui
                         break;
                     case IqwsErrorCode.EXCEPTION_ENCOUNTERED:
                     case IqwsErrorCode.TRIAL_APP_ALREADY_REGISTERED:
-                        if (((IqwsErrorCode)e.Result) == IqwsErrorCode.EXCEPTION_ENCOUNTERED)
+                        if (result == IqwsErrorCode.EXCEPTION_ENCOUNTERED)
                         {
                             Heading = Strings.String_Exception_EncounteredCaption;
                             showMessageString = "<p style=\"text-indent: 2em;\"><font size=\"4\" face=\"Verdana\" color=\"black\"> </br></br>" + Strings.String_EncounteredException + "</br></br><strong>" + Strings.String_RetryRegistering + "</strong></font></p>";

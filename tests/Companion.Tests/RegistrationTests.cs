@@ -132,6 +132,7 @@ namespace Companion.Tests
 
                 WaitForScreen(ScreenID.SCREEN_REGISTER_IQ_SUCCESS);
                 Assert.Equal("REGISTERED bwhite", mainForm.iQDevice.ProductStatus + " " + mainForm.iQDevice.OwnerUserID);
+                Assert.Equal("US", mainForm.iQDevice.IQUserInfo.Country);
             }
         }
 
@@ -169,6 +170,13 @@ namespace Companion.Tests
                 update.btnYes.PerformClick();
                 // The screen's answer, and its message box, come after the service has saved.
                 WaitFor(() => Named<Control>(update, "ErrorLabel").Text == Strings.String_PasswordUpdateSuccess);
+                Assert.Equal("secret8", User(own, "jsmith").Attribute("Password").Value);
+
+                // Personal information that the service refuses keeps the password from changing.
+                Named<TextBox>(update, "TextBoxEmail").Text = "jsmith.example.com";
+                Named<TextBox>(update, "TextBoxNewPassword1").Text = Named<TextBox>(update, "TextBoxNewPassword2").Text = "secret9";
+                update.btnYes.PerformClick();
+                WaitFor(() => Named<Control>(update, "ErrorLabel").Text == Strings.String_InvalidParameter + Strings.String_Email_Address);
                 Assert.Equal("secret8", User(own, "jsmith").Attribute("Password").Value);
             }
         }
