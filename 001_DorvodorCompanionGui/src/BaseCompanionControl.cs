@@ -216,10 +216,13 @@ namespace Dorvodor.Companion.Gui
         /// </summary>
         public int GetTextWidth(string Text, Font font)
         {
-            System.Windows.Forms.Button button = new Button(); 
-            button.Text = Text;
-            button.Font = font;
-            return Convert.ToInt32(button.CreateGraphics().MeasureString(button.Text, font).Width) + 20;
+            using (System.Windows.Forms.Button button = new Button())
+            using (Graphics graphics = button.CreateGraphics())
+            {
+                button.Text = Text;
+                button.Font = font;
+                return Convert.ToInt32(graphics.MeasureString(button.Text, font).Width) + 20;
+            }
         }
 
         /// <summary>
@@ -227,10 +230,13 @@ namespace Dorvodor.Companion.Gui
         /// </summary>
         public int GetTextHeight(string Text, Font font)
         {
-            System.Windows.Forms.Button button = new Button();
-            button.Text = Text;
-            button.Font = font;
-            return Convert.ToInt32(button.CreateGraphics().MeasureString(button.Text, font).Height);
+            using (System.Windows.Forms.Button button = new Button())
+            using (Graphics graphics = button.CreateGraphics())
+            {
+                button.Text = Text;
+                button.Font = font;
+                return Convert.ToInt32(graphics.MeasureString(button.Text, font).Height);
+            }
         }
 
         private void ArrangeVisibleButtons()
@@ -257,10 +263,10 @@ namespace Dorvodor.Companion.Gui
 
             if (visibleButtonsTotalCount <= 0)
                 return;
-            // The gap is worked out as if every visible button were as wide as btnYes. For
-            // example, a width of 1176 with two visible buttons 245 wide gives (1176 - 490) / 3 =
-            // 228, so the first button sits at x = 228 and the second at 228 + 245 + 228 = 701.
-            int spaceBetweenButtons = (this.Width - (btnYes.Width * visibleButtonsTotalCount)) / (visibleButtonsTotalCount + 1);
+            // The gaps share what the visible buttons leave of the width. For example, a width of
+            // 1176 with two visible buttons 245 wide gives (1176 - 490) / 3 = 228, so the first
+            // button sits at x = 228 and the second at 228 + 245 + 228 = 701.
+            int spaceBetweenButtons = (this.Width - visibleButtonsTotalWidth) / (visibleButtonsTotalCount + 1);
             int leftPos = spaceBetweenButtons;	// space between panel left side and first button
             foreach (KryptonButton button in OrderedVisibleButtonsArray)
             {

@@ -1027,9 +1027,10 @@ namespace Dorvodor.Companion.Gui
                 if (currentScreen != null)
                 {
                     currentScreen.Hide();
-                    if (mainFormBaseScreen.CanWindowBeDisposed)
+                    if (currentScreen.CanWindowBeDisposed)
                     {
                         currentScreen.Dispose();
+                        currentScreen = null;
                     }
                     ShowMainFormBaseConnectIQScreen();
                 }

@@ -226,16 +226,16 @@ namespace Dorvodor.Companion.Gui
                 if (nrApps > 0)
                 {
                     btnRegisterSoftware.Values.ResetExtraText();
-                    if (nrApps > 0)
-                    {
-                        toolTipbtnRegister.ToolTipIcon = ToolTipIcon.Info;
-                        toolTipbtnRegister.SetToolTip(this.btnRegisterSoftware, sb.ToString());
-                        btnRegisterSoftware.StateCommon.Content.ShortText.Color1 = Color.Red;
-                    }
-                    else
-                    {
-                        btnRegisterSoftware.StateCommon.Content.ShortText.Color1 = btnSetDateTime.StateCommon.Content.ShortText.Color1;
-                    }
+                    // The tooltip counts them, as SetToolTips does.
+                    sb.AppendFormat(Strings.MainScreen1Control_RegisterAdditionalSoftware_CaptionExtraText + "\r\n", nrApps);
+                    sb.Append(Strings.String_UseProductKeyToRegisterApp);
+                    toolTipbtnRegister.ToolTipIcon = ToolTipIcon.Info;
+                    toolTipbtnRegister.SetToolTip(this.btnRegisterSoftware, sb.ToString());
+                    btnRegisterSoftware.StateCommon.Content.ShortText.Color1 = Color.Red;
+                }
+                else
+                {
+                    btnRegisterSoftware.StateCommon.Content.ShortText.Color1 = btnSetDateTime.StateCommon.Content.ShortText.Color1;
                 }
 
                 // Red marks a button that has something pending. Otherwise the caption copies
@@ -313,10 +313,10 @@ namespace Dorvodor.Companion.Gui
                     LabelSoftwareUpToDate.Visible = true;
                     this.HeadingDescription = Strings.String_DoNotDisconnect;
                     this.BaseControlHeader.Values.Image = Resources.Flag1_Yellow;
-                    // Picks the message in this order: offline, device not authenticated, no
-                    // evaluation or registered apps, then up to date. The flag only turns green in
-                    // the last case.
-                    if (InternetConnection.isInternetConnected())
+                    // Picks the message in this order: offline (or a check that failed), device not
+                    // authenticated, no evaluation or registered apps, then up to date. The flag only
+                    // turns green in the last case.
+                    if (e.Error == null && InternetConnection.isInternetConnected())
                     {
                         if (Device.Authenticated)
                         {

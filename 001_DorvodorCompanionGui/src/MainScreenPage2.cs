@@ -194,7 +194,7 @@ namespace Dorvodor.Companion.Gui
 
         public override void DeviceDisconnected()
         {
-          
+            DisableButtons();
             base.DeviceDisconnected();
         }
         #endregion
