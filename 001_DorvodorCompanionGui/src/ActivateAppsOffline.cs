@@ -65,11 +65,13 @@ namespace Dorvodor.Companion.Gui
         private void kryptonInstalledAppsListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Only a selection that is not yet activated enables Yes and becomes the device's
-            // application to activate offline. An activated one disables Yes.
-            if ((kryptonInstalledAppsListBox.SelectedValue as iQDevice.ApplicationInformationEx).RegistrationStatus != iQDevice.RegistrationStatus.ACTIVATED)
+            // application to activate offline. An activated one, or none (an empty list), disables
+            // Yes.
+            iQDevice.ApplicationInformationEx selected = kryptonInstalledAppsListBox.SelectedValue as iQDevice.ApplicationInformationEx;
+            if (selected != null && selected.RegistrationStatus != iQDevice.RegistrationStatus.ACTIVATED)
             {
                 btnYes.Enabled = true;
-                Program.MainForm.iQDevice.ApplicationToActivateOffline = (ApplicationInformationEx)kryptonInstalledAppsListBox.SelectedValue;
+                Program.MainForm.iQDevice.ApplicationToActivateOffline = selected;
             }
             else
                 btnYes.Enabled = false;
@@ -128,7 +130,7 @@ namespace Dorvodor.Companion.Gui
             }
 
             // With nothing to activate, the notice replaces the list panel, the instructions and
-            // the Yes button.
+            // the Yes button; otherwise they are shown again.
             if (validAppFlag == false)
             {
                 Heading = Strings.String_NoAppToActivate;
@@ -137,9 +139,19 @@ namespace Dorvodor.Companion.Gui
                 webBrowser1.Visible = false;
                 btnYes.Visible = false;
             }
+            else
+            {
+                Heading = Strings.String_AllApplicationExpiredMsg_Caption;
+                kryptonLabelNoAppsToRegister.Visible = false;
+                kryptonPanelInstalledApps.Visible = true;
+                webBrowser1.Visible = true;
+                btnYes.Visible = true;
+            }
 
             kryptonInstalledAppsListBox.SelectionMode = System.Windows.Forms.SelectionMode.One;
             kryptonInstalledAppsListBox.DataSource = AppListItemsList;
+            // The same list bound again raises no change, so the list box is told to read it again.
+            ((System.Windows.Forms.CurrencyManager)kryptonInstalledAppsListBox.BindingContext[AppListItemsList]).Refresh();
         }
 
         /// <summary> 

@@ -112,10 +112,13 @@ namespace Dorvodor.Companion.Gui
                 if (app.ModuleId != 1048)
                     AppListItemsList.Add(new InstalledAppListItem(app));
             }
+            // The ArrayList raises no change events, so the list box is told to read it again.
+            ((CurrencyManager)kryptonInstalledAppsListBox.BindingContext[AppListItemsList]).Refresh();
 
             if (AppListItemsList.Count > 0)
             {
                 kryptonInstalledAppsListBox.Visible = true;
+                kryptonLabel1.Text = "Installed Applications";
                 kryptonInstalledAppsListBox.DisplayMember = "DisplayString";
                 kryptonInstalledAppsListBox.ValueMember = "ValueObject";
 
