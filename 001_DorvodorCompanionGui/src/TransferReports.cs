@@ -188,8 +188,9 @@ namespace Dorvodor.Companion.Gui
 
             HideBusyWindow();
 
-            // see if there are any reports left on the device
-            if (Program.MainForm.iQDevice.GetReportFileCount(out int reportCount) && reportCount > 0)
+            // see if there are any reports left on the device; a transfer that failed is offered
+            // again and not reported as done
+            if (e.Error != null || (Program.MainForm.iQDevice.GetReportFileCount(out int reportCount) && reportCount > 0))
             {
                 kryptonCheckBoxOpenReportsFolder.Visible = true;
                 kryptonLabelTransferReports.Visible = true;
@@ -207,7 +208,7 @@ namespace Dorvodor.Companion.Gui
             }
 
             // see if we need to open the report directory
-            if (openReportsFolder == true)
+            if (openReportsFolder == true && e.Error == null)
             {
                 if (Directory.Exists(destinationPath) == false)
                 {
@@ -218,6 +219,7 @@ namespace Dorvodor.Companion.Gui
                 process.StartInfo.FileName = "Explorer.exe";
                 process.StartInfo.Arguments = destinationPath;
                 process.Start();
+                process.Dispose();
             }
         }
         #endregion

@@ -171,10 +171,10 @@ namespace Dorvodor.Companion.Gui
                                     UpdatemanifestItem.Revision = Convert.ToInt32(nodeVals.InnerXml);
                                     break;                              
 								case "DESCRIPTION":
-									UpdatemanifestItem.Description = nodeVals.InnerXml;
+									UpdatemanifestItem.Description = nodeVals.InnerText;
 									break;
 								case "INSTALL_FILE_URL":
-									UpdatemanifestItem.InstallFileURL = nodeVals.InnerXml;
+									UpdatemanifestItem.InstallFileURL = nodeVals.InnerText;
 									break;
 							}
 						}

@@ -133,6 +133,26 @@ namespace Companion.Tests
         }
 
         /// <summary>
+        /// The saved update list reads back a description and an address with an ampersand as
+        /// they were written.
+        /// </summary>
+        [Fact]
+        public void TheSavedUpdateListReadsBackWhatItWrote()
+        {
+            PlugIn("registered");
+            WaitForScreen(ScreenID.SCREEN_APPLICATION_SOFTWARE_OUT_OF_DATE);
+            IqWebConnection.UpdateManifestItemInfo item = new IqWebConnection.UpdateManifestItemInfo { ProductID = 1, UpdateType = "AP", ApplicationID = 1100, Major = 1,
+                Description = "Brake & Clutch Service", InstallFileURL = "http://127.0.0.1/files/get?name=trial1100_1_0.cab&part=1" };
+            System.Collections.ArrayList read = new System.Collections.ArrayList();
+
+            iQUpdateList.CreateUpdateFile(new System.Collections.ArrayList { item });
+            iQUpdateList.MakeupdatelistFromFile(read);
+
+            IqWebConnection.UpdateManifestItemInfo readItem = (IqWebConnection.UpdateManifestItemInfo)read[0];
+            Assert.Equal(item.Description + " " + item.InstallFileURL, readItem.Description + " " + readItem.InstallFileURL);
+        }
+
+        /// <summary>
         /// Yes on a cancel prompt leads by the wizard that is running.
         /// </summary>
         [Theory]
