@@ -58,6 +58,11 @@ namespace Dorvodor.Companion.Gui
         private bool bInstalledSystemBundle;
         private bool bInstalledOS;
         private CabType cabType;
+        /// <summary>
+        /// The trial entries in the order Showing listed them, so a list box index names the entry
+        /// shown in that row.
+        /// </summary>
+        private List<UpdateManifestItemInfo> listedTrialApps = new List<UpdateManifestItemInfo>();
 
         /// <summary>
         /// Output buffers for the native cab helper, each sized by its capacity.
@@ -513,9 +518,9 @@ namespace Dorvodor.Companion.Gui
             // Add only the selected entries in the list
             foreach (int selectedIndex in kryptonTrialAppsListBox.SelectedIndices)
             {
-                // Each selected index is used as a position in iQAvailableTrialApps, so the list
-                // box rows must sit in the same order as that list.
-                Device.iQSelectedTrialAppsToInstall.Add(Device.iQAvailableTrialApps.ElementAt(selectedIndex));
+                // Each selected index is a position in the entries listed, which leave out those
+                // not shown and stay as they were listed.
+                Device.iQSelectedTrialAppsToInstall.Add(listedTrialApps[selectedIndex]);
             }
 
             // Notify that a button has been click
@@ -586,6 +591,7 @@ namespace Dorvodor.Companion.Gui
                         + updateItem.Minor.ToString() + "." + updateItem.Build.ToString() + "." + updateItem.Revision.ToString() + "\r\n\t\t";
 
                     kryptonTrialAppsListBox.Items.Add(itemDescription);
+                    listedTrialApps.Add(updateItem);
                 }
                 else if(Device.Authenticated == true)
                 {
@@ -595,6 +601,7 @@ namespace Dorvodor.Companion.Gui
                         + updateItem.Minor.ToString() + "." + updateItem.Build.ToString() + "." + updateItem.Revision.ToString() + "\r\n\t\t";
 
                     kryptonTrialAppsListBox.Items.Add(itemDescription);
+                    listedTrialApps.Add(updateItem);
                 }
             }
 
@@ -681,7 +688,7 @@ namespace Dorvodor.Companion.Gui
                 {
                     Device.iQAvailableAppUpdates.RemoveAll(listItem =>
                     {
-                        if (apEx.ApplicationId < listItem.ApplicationID)
+                        if (apEx.ApplicationId == listItem.ApplicationID)
                         {
                             return true;
                         }
@@ -1219,6 +1226,9 @@ namespace Dorvodor.Companion.Gui
             appId = 0;
 
             e.Result = InstallStatus.Fail;
+            // A restart is asked for only after this run installs a system bundle or OS.
+            bInstalledSystemBundle = false;
+            bInstalledOS = false;
             providerName.Clear();
             applicationName.Clear();
             setupFileName.Clear();
@@ -1288,7 +1298,8 @@ namespace Dorvodor.Companion.Gui
         // CAB insatllation routine is complete
         private void installApplicationTask_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            InstallStatus status = (InstallStatus)e.Result;
+            // A worker that threw (a device copy that failed, say) failed.
+            InstallStatus status = e.Error == null ? (InstallStatus)e.Result : InstallStatus.Fail;
 
             switch (status)
             {
