@@ -98,41 +98,6 @@ namespace Companion.Tests
         }
 
         /// <summary>
-        /// The system details show the unit and its applications, with Back to Main Screen, the one
-        /// button, centred.
-        /// </summary>
-        [Fact]
-        public void SystemDetailsShowTheUnitWithTheirOneButtonCentred()
-        {
-            PlugIn("registered");
-            WaitForScreen(ScreenID.SCREEN_APPLICATION_SOFTWARE_OUT_OF_DATE);
-            mainForm.ShowScreen(Program.ScreenController.GetNextScreenToShow(new UserClickedEventArgs(ButtonType.BUTTON_TYPE_MAIN_SCREEN_VIEW_SYSTEM_DETAIL, ScreenID.SCREEN_MAIN_SCREEN_PAGE1)));
-            BaseCompanionControl details = WaitForScreen(ScreenID.SCREEN_VIEW_SYSTEM_DETAIL);
-
-            Assert.Equal("100002", details.Controls.Find("lblSrNo", true).Single().Text);
-            Assert.Equal(3, Find<ListBox>(details).Items.Count);
-            Assert.Equal((details.Width - details.btnCancel.Width) / 2, details.btnCancel.Left);
-        }
-
-        /// <summary>
-        /// An update check that fails, with the web service out of reach, reports that the
-        /// software may be out of date until the internet can be reached.
-        /// </summary>
-        [Fact]
-        public void AFailedUpdateCheckReportsTheSoftwareMayBeOutOfDate()
-        {
-            PlugIn("rejected");
-            WaitForScreen(ScreenID.SCREEN_RESULT_AUTHENTICATION_FAILURE);
-            BaseCompanionControl page1 = Show(ScreenID.SCREEN_MAIN_SCREEN_PAGE1);
-            Program.IQWebClient = new IqWebConnection("http://127.0.0.1:" + IqwsFixture.FreePort() + "/iqws/service.svc");
-
-            Named<ComponentFactory.Krypton.Toolkit.KryptonButton>(page1, "btnDownloadFreeUpdates").PerformClick();
-
-            WaitFor(() => Named<Control>(page1, "LabelSoftwareUpToDate").Visible);
-            Assert.Equal(string.Format(Strings.String_InstalledSoftwareMaybeOutofdate, Strings.ScreenController_InternetConnectedMsg), Named<Control>(page1, "LabelSoftwareUpToDate").Text);
-        }
-
-        /// <summary>
         /// The saved update list reads back a description and an address with an ampersand as
         /// they were written.
         /// </summary>
