@@ -598,6 +598,7 @@ namespace Dorvodor.Companion.Gui
             int totalFiles = installListToUse.Count();
             int itemNumber = 1;
             bool bManualInstall = false;
+            List<Dorvodor.Iqws.IqWebConnection.UpdateManifestItemInfo> bundleItems = new List<Dorvodor.Iqws.IqWebConnection.UpdateManifestItemInfo>();
 
             showDetailsControl2.RemoveAllEntries();
 
@@ -622,6 +623,7 @@ namespace Dorvodor.Companion.Gui
                     }
                 }
                 AddManifestInfo(Program.MainForm.SystemBundlePath, Device.SystemBundleUpdateInfo);
+                bundleItems.Add(Device.SystemBundleUpdateInfo);
             }
 
             // Only include OS update if it's not individual firmware and
@@ -635,21 +637,22 @@ namespace Dorvodor.Companion.Gui
             if ( InstallSystemBundlePatch )
             {
                 AddManifestInfo(Program.MainForm.PatchPath, Device.SystemBundlePatchUpdateInfo);
+                bundleItems.Add(Device.SystemBundlePatchUpdateInfo);
                 totalFiles++;
             }
 
-            // The bundle and the patch share one row of messages. Whether that row says
-            // "downloading" depends only on SystemBundleUpdateInfo.LocalInstall.
-            if ( InstallSystemBundle || InstallSystemBundlePatch )
+            // The bundle and the patch get a row of messages each, as each is downloaded and
+            // installed on its own. Whether a row says "downloading" depends on its own item.
+            foreach ( Dorvodor.Iqws.IqWebConnection.UpdateManifestItemInfo bundleItem in bundleItems )
             {
-                if ( !Device.SystemBundleUpdateInfo.LocalInstall )
+                if ( !bundleItem.LocalInstall )
                 {
                     // firstDownloadIndex is the position in the download messages where the
                     // connecting line is inserted; -1 means nothing is downloaded and no
                     // connecting line is shown.
                     if ( firstDownloadIndex == -1 )
                     {
-                        firstDownloadIndex = 0;
+                        firstDownloadIndex = itemNumber - 1;
                     }
                     if ( bInstallingUpdate )
                     {
@@ -696,8 +699,11 @@ namespace Dorvodor.Companion.Gui
                     if ( !Device.OSUpdateInfo.LocalInstall)
                     {
                         downloadStatusMsg.Append( string.Format( Strings.String_DownloadingUpdate, itemNumber, totalFiles ) + "|" );
-                        // An OS download always puts the connecting line at the top of the list.
-                        firstDownloadIndex = 0;
+                        // The connecting line goes before the first row that downloads.
+                        if ( firstDownloadIndex == -1 )
+                        {
+                            firstDownloadIndex = itemNumber - 1;
+                        }
                     }
                     else
                     {
@@ -858,6 +864,7 @@ namespace Dorvodor.Companion.Gui
             // Reset at the start of each run so a retry starts from a clean state.
             bError = false;
             bServerContacted = false;
+            bCancel = false;
             if (!bInstallingUpdate)
             {
                 status = Strings.String_LocatingInstallForApps;
@@ -974,6 +981,9 @@ namespace Dorvodor.Companion.Gui
                             btnCreateUserAccount.Visible = false;
                             EnableSeparatorLine = false;
                         }
+                        // A cancel clicked as the download ended, before its button was hidden,
+                        // cancels nothing.
+                        bCancel = false;
 
                     }
 
@@ -991,13 +1001,17 @@ namespace Dorvodor.Companion.Gui
                     // started again only after its previous run has completed.
                     installAppsTask.RunWorkerAsync(downloadItem.localDownloadPath);
 
-                    taskCompleteEvent.Reset();
                     while (!WaitHandle.WaitAll(workers, 1000))
                     {
                         if (updateAppsTask.CancellationPending)
                         {
                             return;
                         }
+                    }
+                    // DeviceDisconnected sets the event too, with the install still running.
+                    if (updateAppsTask.CancellationPending)
+                    {
+                        return;
                     }
 
                     // A failed install deletes the cab and marks it as not local, so a retry
@@ -1182,7 +1196,7 @@ namespace Dorvodor.Companion.Gui
                 // Centers the page on the message width as measured in the label font, then shifts
                 // it 75 px left.
                 webBrowser1.Left = ((this.Width - strWidth) / 2) - 75;
-                webBrowser1.Top = (UserWindowHeight - (webBrowser1.Top + webBrowser1.Height)) / 2;
+                webBrowser1.Top = (UserWindowHeight - webBrowser1.Height) / 2;
                 return;
             }
 
@@ -1389,6 +1403,8 @@ namespace Dorvodor.Companion.Gui
             catch (Exception)
             {
                 e.Result = InstallStatus.Fail;
+                Device.FileTransferred -= new FileTransferredEventHandler(Device_FileTransferred);
+                Device.IsInstallingSystemBundle = false;
                 showDetailsControl2.StopStatusUpdate();
                 throw;
             }
