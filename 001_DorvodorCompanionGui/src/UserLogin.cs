@@ -339,6 +339,10 @@ namespace Dorvodor.Companion.Gui
               Strings.String_EnterNewPassword + "</br></br></font></p>";
       btnCancel.Visible = btnLogin.Visible = btnCreateUserAccount.Visible = false;
       btnNo.Text = Strings.String_SetNewPassword;
+      // After a reset by user ID the first box still asks for that user ID, in clear text.
+      kryptonLabelPass1.Text = Strings.String_NewPassword + ":";
+      kryptonTextBoxPass1.PasswordChar = '*';
+      kryptonTextBoxPass1.Text = string.Empty;
       btnNo.Visible = btnYes.Visible = true;
       webBrowserForgetPassMsg.Height = webBrowser1.Height;
       

@@ -54,6 +54,7 @@ namespace Companion.Tests
                 login.btnYes.PerformClick();
                 LogIn("mjones", User(own, "mjones").Attribute("Password").Value);
                 WaitFor(() => login.Heading == Strings.String_SetNewPassword);
+                Assert.Equal('*', Named<TextBox>(login, "kryptonTextBoxPass1").PasswordChar);
                 Named<TextBox>(login, "kryptonTextBoxPass1").Text = Named<TextBox>(login, "kryptonTextBoxPass2").Text = "newpass7";
                 login.btnNo.PerformClick();
 
