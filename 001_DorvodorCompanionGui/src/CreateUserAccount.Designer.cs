@@ -28,7 +28,7 @@ namespace Dorvodor.Companion.Gui
             this.kryptonLabelCompany = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.kryptonLabelAddress2 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.kryptonLabelAddress1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.LabelFirstName = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.LabelFullName = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.createAccountandRegisteriQTask = new System.ComponentModel.BackgroundWorker();
             this.TextBoxFullName = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.TextBoxCompany = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
@@ -309,15 +309,15 @@ namespace Dorvodor.Companion.Gui
             this.kryptonLabelAddress1.TabIndex = 4;
             this.kryptonLabelAddress1.Values.Text = "Address1";
             // 
-            // LabelFirstName
+            // LabelFullName
             // 
-            this.LabelFirstName.Location = new System.Drawing.Point(57, 12);
-            this.LabelFirstName.Name = "LabelFirstName";
-            this.LabelFirstName.Size = new System.Drawing.Size(98, 23);
-            this.LabelFirstName.StateNormal.ShortText.Color1 = System.Drawing.Color.Black;
-            this.LabelFirstName.StateNormal.ShortText.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.LabelFirstName.TabIndex = 0;
-            this.LabelFirstName.Values.Text = "Full Name";
+            this.LabelFullName.Location = new System.Drawing.Point(57, 12);
+            this.LabelFullName.Name = "LabelFullName";
+            this.LabelFullName.Size = new System.Drawing.Size(98, 23);
+            this.LabelFullName.StateNormal.ShortText.Color1 = System.Drawing.Color.Black;
+            this.LabelFullName.StateNormal.ShortText.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LabelFullName.TabIndex = 0;
+            this.LabelFullName.Values.Text = "Full Name";
             // 
             // createAccountandRegisteriQTask
             // 
@@ -574,7 +574,7 @@ namespace Dorvodor.Companion.Gui
             // kryptonGroupBox2.Panel
             // 
             this.kryptonGroupBox2.Panel.AutoScroll = true;
-            this.kryptonGroupBox2.Panel.Controls.Add(this.LabelFirstName);
+            this.kryptonGroupBox2.Panel.Controls.Add(this.LabelFullName);
             this.kryptonGroupBox2.Panel.Controls.Add(this.kryptonLabelState);
             this.kryptonGroupBox2.Panel.Controls.Add(this.kryptonLabelPhone);
             this.kryptonGroupBox2.Panel.Controls.Add(this.kryptonLabelZIP);
@@ -640,7 +640,7 @@ namespace Dorvodor.Companion.Gui
         private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabelCompany;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabelAddress2;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabelAddress1;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel LabelFirstName;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel LabelFullName;
         private System.ComponentModel.BackgroundWorker createAccountandRegisteriQTask;
         private ComponentFactory.Krypton.Toolkit.KryptonTextBox TextBoxFullName;
         private ComponentFactory.Krypton.Toolkit.KryptonTextBox TextBoxCompany;

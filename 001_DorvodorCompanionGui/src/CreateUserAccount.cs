@@ -111,7 +111,7 @@ namespace Dorvodor.Companion.Gui
             kryptonLabelCompany.Values.Text = Strings.String_Company_Name;
             kryptonLabelAddress2.Values.Text = Strings.String_Address_2;
             kryptonLabelAddress1.Values.Text = Strings.String_Address_1; 
-            LabelFirstName.Values.Text = Strings.String_Full_Name;
+            LabelFullName.Values.Text = Strings.String_Full_Name;
 
             // Check if device already registered - Update context
             if (Program.MainForm.iQDevice.OwnerUserID.Length != 0)
@@ -633,7 +633,7 @@ namespace Dorvodor.Companion.Gui
                         break;
 
                     case IqwsErrorCode.IQWS_ERR_INVALID_ARG_FULLNAME:
-                        completed_msg = Strings.String_InvalidParameter + LabelFirstName.Text;
+                        completed_msg = Strings.String_InvalidParameter + LabelFullName.Text;
                         break;
 
                     case IqwsErrorCode.IQWS_ERR_INVALID_ARG_COMPANY:

@@ -433,11 +433,11 @@ namespace Dorvodor.Companion.Gui
             // The system command for minimizing; the state before it is remembered so
             // RestoreMainWindow brings back maximized or normal as it was.
             const int WM_SYSCOMMAND = 0x0112;
-            const int SC_MIN = 0xf020;
+            const int SC_MINIMIZE = 0xf020;
             
             if (m.Msg == WM_SYSCOMMAND)
             {
-                if (m.WParam.ToInt32() == SC_MIN)
+                if (m.WParam.ToInt32() == SC_MINIMIZE)
                 {
                     windowState = WindowState;
                 }   
@@ -955,10 +955,8 @@ namespace Dorvodor.Companion.Gui
 				}
 				else
 				{
-                    BaseCompanionControl screenController = null;
-
-                    screenController = ControlScreenFactory.CreateScreenControl(ScreenID.SCREEN_APPLICATION_SOFTWARE_UPDATE_STATUS, null);
-                    ShowScreen(screenController);
+                    BaseCompanionControl screen = ControlScreenFactory.CreateScreenControl(ScreenID.SCREEN_APPLICATION_SOFTWARE_UPDATE_STATUS, null);
+                    ShowScreen(screen);
 				}
             }));
         }

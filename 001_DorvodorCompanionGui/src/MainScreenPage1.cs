@@ -85,7 +85,7 @@ namespace Dorvodor.Companion.Gui
         {
             // Runs each time the page is shown, so the red or neutral captions follow the device's
             // current lists.
-            UpdateRegisterAdditonalBtnCaption();
+            UpdateRegisterAdditionalBtnCaption();
             this.EnableSeparatorLine = false;
         }
 
@@ -194,7 +194,7 @@ namespace Dorvodor.Companion.Gui
 
         #region helper functions
 
-        private void UpdateRegisterAdditonalBtnCaption()
+        private void UpdateRegisterAdditionalBtnCaption()
         {
             int nrApps = 0;
             StringBuilder sb = new StringBuilder();
@@ -203,7 +203,7 @@ namespace Dorvodor.Companion.Gui
             // blocks until the UI thread has finished it.
             MethodInvoker MiDelegate = delegate
             {
-                UpdateRegisterAdditonalBtnCaption();
+                UpdateRegisterAdditionalBtnCaption();
             };
 
             if (this.InvokeRequired == true)
@@ -362,7 +362,7 @@ namespace Dorvodor.Companion.Gui
             this.kryptonPanel1.Visible = true;
             this.btnYes.Visible = false;
             this.EnableSeparatorLine = false;
-            UpdateRegisterAdditonalBtnCaption();
+            UpdateRegisterAdditionalBtnCaption();
         }
         /// <summary>
         /// A ToolTip keeps separate text for each control. That is why one ToolTip component serves

@@ -18,7 +18,7 @@ namespace Dorvodor.Companion.Gui
     static class Program
     {
         public static UpdateContext updateStatusContext = UpdateContext.FREE_UPDATES;
-        private static bool iqCompanionOutofData = false;
+        private static bool iqCompanionOutofDate = false;
         
         /// <summary>
         /// This was used in assisted expander replacement
@@ -96,11 +96,11 @@ namespace Dorvodor.Companion.Gui
         { 
             get 
             {
-                return iqCompanionOutofData;
+                return iqCompanionOutofDate;
             }
             set
             {
-                iqCompanionOutofData = value;
+                iqCompanionOutofDate = value;
             }
         }
 

@@ -22,7 +22,7 @@ namespace Dorvodor.Companion.Gui
         /// </returns>
         public static string GetFolderPath(SpecialFolder folder, int productId)
         {
-            string path2;
+            string relativePath;
             var documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Product IDs 2 and 3 share the Pocket iQ folder; every other ID, including unknown
             // ones, falls back to the Pro-Link iQ folder.
@@ -32,38 +32,38 @@ namespace Dorvodor.Companion.Gui
             switch (folder)
             {
                 case SpecialFolder.ActivationCodes:
-                    path2 = Path.Combine(productPath, "Activation Code Files");
+                    relativePath = Path.Combine(productPath, "Activation Code Files");
                     break;
                 case SpecialFolder.Installations:
-                    path2 = Path.Combine(productPath, "Installation Files");
+                    relativePath = Path.Combine(productPath, "Installation Files");
                     break;
                 case SpecialFolder.Reports:
-                    path2 = Path.Combine(productPath, "Report Files");
+                    relativePath = Path.Combine(productPath, "Report Files");
                     break;
                 case SpecialFolder.SystemBundles:
-                    path2 = Path.Combine(productPath, "System Bundle Files");
+                    relativePath = Path.Combine(productPath, "System Bundle Files");
                     break;
                 case SpecialFolder.SystemInformationReports:
-                    path2 = Path.Combine(productPath, "System Information Reports");
+                    relativePath = Path.Combine(productPath, "System Information Reports");
                     break;
                 case SpecialFolder.IQSystemUpdates:
-                    path2 = Path.Combine(productPath, "IQ Updates");
+                    relativePath = Path.Combine(productPath, "IQ Updates");
                     break;
                 case SpecialFolder.IQOSUpdates:
-                    path2 = Path.Combine(productPath, "OS Updates");
+                    relativePath = Path.Combine(productPath, "OS Updates");
                     break;
                 case SpecialFolder.SystemBundlePatches:
-                    path2 = Path.Combine(productPath, "System Bundle Patches");
+                    relativePath = Path.Combine(productPath, "System Bundle Patches");
                     break;
                 // Any value not listed leaves the relative part empty, so the caller gets the
                 // Documents folder itself rather than a product subfolder.
                 default:
-                    path2 = string.Empty;
+                    relativePath = string.Empty;
                     break;
             }
             // Only builds the path and never creates the folder. For example, Reports with product
             // 1 gives "Documents\My Pro-Link iQ\Report Files".
-            return Path.Combine(documentsPath, path2);
+            return Path.Combine(documentsPath, relativePath);
         }
     }
 }

@@ -98,15 +98,15 @@ namespace Dorvodor.Companion.Gui
 		{
 
 			// StreamWriter overwrites any existing file at this path.
-			using (StreamWriter wextEx = new StreamWriter(path))
+			using (StreamWriter streamWriter = new StreamWriter(path))
 			{
-				XmlTextWriter writer = new XmlTextWriter(wextEx);
+				XmlTextWriter writer = new XmlTextWriter(streamWriter);
 				writer.Formatting = Formatting.Indented;
 				// Only the document's children are written. An empty list never creates the root
 				// element, so an empty file results.
 				xmlDoc.WriteContentTo(writer);
 				writer.Close();
-				wextEx.Close();
+				streamWriter.Close();
 			}
 		}
 		/// <summary>
@@ -127,10 +127,10 @@ namespace Dorvodor.Companion.Gui
 				// One item collects the child values of each Application element. It is replaced
 				// only after being added to swList, so the list never holds the same instance
 				// twice.
-				IqWebConnection.UpdateManifestItemInfo UpdatemanifestItem = new IqWebConnection.UpdateManifestItemInfo();
+				IqWebConnection.UpdateManifestItemInfo manifestItem = new IqWebConnection.UpdateManifestItemInfo();
 				doc.Load(filename);
-				XmlNodeList xlst = doc.GetElementsByTagName("Application");
-				foreach (XmlNode node in xlst)
+				XmlNodeList applicationNodes = doc.GetElementsByTagName("Application");
+				foreach (XmlNode node in applicationNodes)
 				{
 					if (node.HasChildNodes)
 					{
@@ -139,59 +139,59 @@ namespace Dorvodor.Companion.Gui
 							switch (nodeVals.Name)
 							{
 								case "PRODUCT_ID":
-									UpdatemanifestItem.ProductID = Convert.ToInt32(nodeVals.InnerXml);
+									manifestItem.ProductID = Convert.ToInt32(nodeVals.InnerXml);
 									break;
 								case "DATE_UPDATED":
-									UpdatemanifestItem.DateUpdated = Convert.ToDateTime(nodeVals.InnerXml);
+									manifestItem.DateUpdated = Convert.ToDateTime(nodeVals.InnerXml);
 									break;
 								case "UPDATE_TYPE":
-									UpdatemanifestItem.UpdateType = nodeVals.InnerXml;
+									manifestItem.UpdateType = nodeVals.InnerXml;
 									break;
 								case "MANDATORY_UPDATE":
-									UpdatemanifestItem.MandatoryUpdate = Convert.ToBoolean(nodeVals.InnerXml);
+									manifestItem.MandatoryUpdate = Convert.ToBoolean(nodeVals.InnerXml);
 									break;
 								case "SYSTEM_BUNDLE_NO":
-									UpdatemanifestItem.MinSystemBundleNo = Convert.ToInt32(nodeVals.InnerXml);
+									manifestItem.MinSystemBundleNo = Convert.ToInt32(nodeVals.InnerXml);
 									break;
 								case "APPLICATION_ID":
 									// APPLICATION_ID is read as a 16-bit value; text outside Int16
 									// range throws OverflowException.
-									UpdatemanifestItem.ApplicationID = Convert.ToInt16(nodeVals.InnerXml);
+									manifestItem.ApplicationID = Convert.ToInt16(nodeVals.InnerXml);
 									break;
 								case "MAJOR":
-									UpdatemanifestItem.Major = Convert.ToInt32(nodeVals.InnerXml);
+									manifestItem.Major = Convert.ToInt32(nodeVals.InnerXml);
 									break;
 								case "MINOR":
-									UpdatemanifestItem.Minor = Convert.ToInt32(nodeVals.InnerXml);
+									manifestItem.Minor = Convert.ToInt32(nodeVals.InnerXml);
 									break;
 								case "BUILD":
-									UpdatemanifestItem.Build = Convert.ToInt32(nodeVals.InnerXml);
+									manifestItem.Build = Convert.ToInt32(nodeVals.InnerXml);
 									break;
                                 case "REVISION":
-                                    UpdatemanifestItem.Revision = Convert.ToInt32(nodeVals.InnerXml);
+                                    manifestItem.Revision = Convert.ToInt32(nodeVals.InnerXml);
                                     break;                              
 								case "DESCRIPTION":
-									UpdatemanifestItem.Description = nodeVals.InnerText;
+									manifestItem.Description = nodeVals.InnerText;
 									break;
 								case "INSTALL_FILE_URL":
-									UpdatemanifestItem.InstallFileURL = nodeVals.InnerText;
+									manifestItem.InstallFileURL = nodeVals.InnerText;
 									break;
 							}
 						}
 						// Keeps "CA" entries for any product, and other entries only when they
 						// match the connected device's product ID. Type comparison ignores case.
-						if( (UpdatemanifestItem.UpdateType.ToUpper() == "CA") ||( UpdatemanifestItem.ProductID == Program.MainForm.iQDevice.SystemInformation.ProductId))
+						if( (manifestItem.UpdateType.ToUpper() == "CA") ||( manifestItem.ProductID == Program.MainForm.iQDevice.SystemInformation.ProductId))
 						{
-                            if (UpdatemanifestItem.UpdateType.ToUpper().Equals("SB") || UpdatemanifestItem.UpdateType.ToUpper().Equals("OS"))
+                            if (manifestItem.UpdateType.ToUpper().Equals("SB") || manifestItem.UpdateType.ToUpper().Equals("OS"))
                             {
                                 // SB updates are critical
                                 // OS update need to be installed before SB updates
-                                swList.Insert(0, UpdatemanifestItem);
+                                swList.Insert(0, manifestItem);
                             }
                             else
-							swList.Add(UpdatemanifestItem);
+							swList.Add(manifestItem);
 	
-							UpdatemanifestItem = new IqWebConnection.UpdateManifestItemInfo();
+							manifestItem = new IqWebConnection.UpdateManifestItemInfo();
 						}
 					}
 				}
