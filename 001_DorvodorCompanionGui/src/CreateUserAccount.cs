@@ -95,7 +95,6 @@ namespace Dorvodor.Companion.Gui
             bPasswordChanged = false;
 
             kryptonGroupBox2.Left = kryptonGroupBox1.Left = 0;
-            kryptonGroupBox2.Left = kryptonGroupBox1.Left = 0;
 
             kryptonLabelNote.Values.Text = Strings.String_FieldNameRequiredFields;
             kryptonLabelPasswd1.Values.Text = Strings.String_NewPassword;

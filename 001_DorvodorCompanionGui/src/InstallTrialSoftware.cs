@@ -1350,7 +1350,7 @@ namespace Dorvodor.Companion.Gui
                     break;
                 case InstallStatus.Fail:
                     System.Windows.Forms.MessageBox.Show(
-                           Program.MainForm as IWin32Window,
+                           Program.MainForm,
                            Strings.InstallApplicationControl_Message_InstallationFailed,
                            Strings.InstallApplicationControl_Caption_InstallApplication,
                            System.Windows.Forms.MessageBoxButtons.OK,

@@ -666,8 +666,8 @@ namespace Dorvodor.Companion.Gui
             // bundle requirement from scratch.
             device.MinimumSystemBundleRequiredForUpdate = 0;
 
-            ((List<UpdateManifestItemInfo>)device.iQAvailableTrialApps).RemoveAll(RemoveUpdateFromList);
-            ((List<UpdateManifestItemInfo>)device.iQAvailableAppUpdates).RemoveAll(RemoveUpdateFromList);
+            device.iQAvailableTrialApps.RemoveAll(RemoveUpdateFromList);
+            device.iQAvailableAppUpdates.RemoveAll(RemoveUpdateFromList);
 
             // Old device servers get their runtime files checked and refreshed before any update
             // work; a disconnect during the message ends the pass with 0.
@@ -781,7 +781,7 @@ namespace Dorvodor.Companion.Gui
         /// </summary>
         private int GetUpdateCount()
         {
-            int updateCount = ((List<UpdateManifestItemInfo>)device.iQAvailableAppUpdates).Count;
+            int updateCount = device.iQAvailableAppUpdates.Count;
 
             updateCount += device.IsOSUpdateRequired() ? 1 : 0;
             updateCount += device.IsSystemBundleMandatoryUpdateRequired() ? 1 : 0;
@@ -889,7 +889,7 @@ namespace Dorvodor.Companion.Gui
             if (device.IsRestarting)
 			{
                 // Same device restarted with trial apps still to be installed
-                if ((productID == device.SystemInformation.ProductId) && (serialNumber == device.SystemInformation.SerialNumber) && (((List<UpdateManifestItemInfo>)device.iQSelectedTrialAppsToInstall).Count > 0))
+                if ((productID == device.SystemInformation.ProductId) && (serialNumber == device.SystemInformation.SerialNumber) && (device.iQSelectedTrialAppsToInstall.Count > 0))
                 {
                     bLaunchIQConnectedUseCase = false;
 				}
@@ -912,8 +912,7 @@ namespace Dorvodor.Companion.Gui
 
                 if (device.iQSelectedTrialAppsToInstall != null)
                 {
-                    List<UpdateManifestItemInfo> trialApps = device.iQSelectedTrialAppsToInstall as List<UpdateManifestItemInfo>;
-                    trialApps.RemoveAll(RemoveUpdateFromList);
+                    device.iQSelectedTrialAppsToInstall.RemoveAll(RemoveUpdateFromList);
                 }
 				device.LoggedInUserID = string.Empty;
 				device.Password = string.Empty;
@@ -1651,9 +1650,8 @@ namespace Dorvodor.Companion.Gui
                     e.Result = 1;
                 }
             }
-            catch (System.ServiceModel.EndpointNotFoundException ex)
+            catch (System.ServiceModel.EndpointNotFoundException)
             {
-                string temp = ex.Message;
                 // An unreachable web service endpoint is reported as the network-down screen.
                 e.Result = IqwsErrorCode.NETWORK_NOT_AVAILABLE;
             }

@@ -27,8 +27,8 @@ namespace Dorvodor.Companion.Gui
             // designer sizes, (1458 - 3*244) / 4 = 181 and (789 - 2*156) / 3 = 159. Integer
             // division drops the remainder, so the right and bottom margins may be a few pixels
             // wider.
-            interbuttonwidth = (int)(this.Width - (btnTransferReports.Width * 3)) / 4;
-            interButtonHeight = (int)(this.Height - (btnTransferReports.Height * 2)) / 3;
+            interbuttonwidth = (this.Width - (btnTransferReports.Width * 3)) / 4;
+            interButtonHeight = (this.Height - (btnTransferReports.Height * 2)) / 3;
 
             // Each column pairs a top tile with the one below it, so both share the same Left.
             btnTransferReports.Left = btnOwnerInfo.Left = interbuttonwidth;
@@ -136,8 +136,8 @@ namespace Dorvodor.Companion.Gui
             // two tile heights, the vertical gap goes negative and the rows overlap.
             btnTransferReports.Width = btnUninstall.Width = btnUserAccount.Width = btnOwnerInfo.Width = btnRegisteriQ.Width = btnPreviousPage.Width = (int)(BaseCompanionGroup.Width * 0.25);
 
-            interbuttonwidth = (int)(this.Width - (btnTransferReports.Width * 3)) / 4;
-            interButtonHeight = (int)(this.Height - (btnTransferReports.Height * 2)) / 3;
+            interbuttonwidth = (this.Width - (btnTransferReports.Width * 3)) / 4;
+            interButtonHeight = (this.Height - (btnTransferReports.Height * 2)) / 3;
 
             btnTransferReports.Left = btnOwnerInfo.Left = interbuttonwidth;
             btnUninstall.Left = btnRegisteriQ.Left = btnTransferReports.Left + btnTransferReports.Width + interbuttonwidth;

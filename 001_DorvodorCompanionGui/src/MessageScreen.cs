@@ -16,7 +16,7 @@ namespace Dorvodor.Companion.Gui
         {
             kryptonLabelMessage = new KryptonLabel();
             kryptonLabelMessage.AutoSize = false;
-            kryptonLabelMessage.StateCommon.ShortText.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            kryptonLabelMessage.StateCommon.ShortText.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Regular, GraphicsUnit.Point, 0);
             BaseCompanionGroup.Panel.Controls.Add(kryptonLabelMessage);
             Resize += delegate { ArrangeMessage(); };
             ArrangeMessage();

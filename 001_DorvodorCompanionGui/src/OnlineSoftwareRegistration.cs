@@ -7,11 +7,6 @@ using Dorvodor.Iqws;
 using Device = Dorvodor.Companion.iQDevice.iQDevice;
 using System.Threading; 
 
-#region Using directives
-using System;
-
-#endregion
-
 namespace Dorvodor.Companion.Gui
 {
     public class OnlineSoftwareRegistration : BaseCompanionControl

@@ -198,8 +198,7 @@ namespace Dorvodor.Companion.Gui
                 // A non-empty webServicePath setting overrides the built-in endpoint.
                 if (Properties.Settings.Default.webServicePath.Length != 0)
                 {
-                    path = Properties.Settings.Default.webServicePath;
-                    return path;
+                    return Properties.Settings.Default.webServicePath;
                 }
                 else
                     return path;

@@ -375,7 +375,7 @@ namespace Dorvodor.Companion.Gui
             if (Program.updateStatusContext != UpdateContext.FREE_UPDATES && Device.iQSelectedTrialAppsToInstall.Count() > 0)
             {
                 bInstallingUpdate = false;
-                installListToUse = Device.iQSelectedTrialAppsToInstall as List<Dorvodor.Iqws.IqWebConnection.UpdateManifestItemInfo>;
+                installListToUse = Device.iQSelectedTrialAppsToInstall;
             }
 
             // need to handle specially on window resizing when this window is shown
@@ -1039,7 +1039,7 @@ namespace Dorvodor.Companion.Gui
                         return false;
                     });
 
-                    ((List<Dorvodor.Iqws.IqWebConnection.UpdateManifestItemInfo>)Device.iQAvailableTrialApps).RemoveAll((item) =>
+                    Device.iQAvailableTrialApps.RemoveAll((item) =>
                     {
                         // Trial entries for the same app with a lower major version are dropped.
                         if (item.UpdateType == downloadItem.updateItem.UpdateType &&
@@ -1056,7 +1056,7 @@ namespace Dorvodor.Companion.Gui
                     // are dropped as well.
                     if (!bInstallingUpdate)
                     {
-                        ((List<Dorvodor.Iqws.IqWebConnection.UpdateManifestItemInfo>)Device.iQAvailableAppUpdates).RemoveAll((item) =>
+                        Device.iQAvailableAppUpdates.RemoveAll((item) =>
                         {
                             if (item.UpdateType == downloadItem.updateItem.UpdateType &&
                                 item.ApplicationID == downloadItem.updateItem.ApplicationID &&
@@ -1372,7 +1372,7 @@ namespace Dorvodor.Companion.Gui
                                                 manifestCopyList.Remove(manifest);
                                                 if (!bInstallingUpdate)
                                                 {
-                                                    ((List<Dorvodor.Iqws.IqWebConnection.UpdateManifestItemInfo>)Device.iQAvailableTrialApps).Remove(manifest);
+                                                    Device.iQAvailableTrialApps.Remove(manifest);
                                                 }
 
                                                 break;

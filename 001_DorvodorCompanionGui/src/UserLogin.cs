@@ -54,7 +54,6 @@ namespace Dorvodor.Companion.Gui
       // NativeFunc2. Otherwise remember-me starts cleared.
       if(Program.AppSettings.AutoLogin)
       {
-        StringBuilder newBuff = new StringBuilder( 256 );
         StringBuilder oldBuff = new StringBuilder( 256 );
         iQDevice.NativeMethods.NativeFunc2(password, oldBuff, password.Length);
         TextBoxPassword.Text = oldBuff.ToString();
@@ -63,7 +62,7 @@ namespace Dorvodor.Companion.Gui
       {
         kryptonRememberMeCheckBox.Checked = false;
       }
-      BaseControlHeader.Values.Image = Properties.Resources.Lock;;
+      BaseControlHeader.Values.Image = Properties.Resources.Lock;
     }
 
     public override void Showing()
@@ -362,7 +361,6 @@ namespace Dorvodor.Companion.Gui
     {
       try
       {
-        StringBuilder newBuff = new StringBuilder( 256 );
         StringBuilder oldBuff;
         
 

@@ -229,9 +229,8 @@ namespace Dorvodor.Companion.Gui
 				{
 					File.Delete(filename);
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
-					string message = ex.Message; 
 					throw;
 				}
 				
