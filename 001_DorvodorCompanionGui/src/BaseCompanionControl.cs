@@ -421,7 +421,7 @@ namespace Dorvodor.Companion.Gui
                     {
                         // ProductId 1 selects the Software wording, and any other value selects
                         // Suite.
-                        btnYes.Text = string.Format(Strings.BaseCompanionControl_RegisterApplicationSoftwareCaption, (Program.MainForm.iQDevice.SystemInformation.ProductId == 1) ? Strings.String_Software : Strings.String_Suite);
+                        btnYes.Text = string.Format(Strings.BaseCompanionControl_RegisterApplicationSoftwareCaption, (Program.MainForm.iQDevice.SystemInformation.ProductId == (short)ProductNames.Truck) ? Strings.String_Software : Strings.String_Suite);
                         btnNo.Text = Strings.BaseCompanionControl_NoCDCaseCaption;
                         btnCancel.Text = Strings.BaseCompanionControl_CancelSoftwareRegistrationCaption;
                     }
@@ -480,7 +480,7 @@ namespace Dorvodor.Companion.Gui
                     btnYes.Visible = btnNo.Visible = true;
                     break;
                 case ScreenID.SCREEN_REGISTER_APPLICATION_SOFTWARE_OFFLINE:
-                    btnYes.Text = string.Format(Strings.BaseCompanionControl_RegisterApplicationSoftwareCaption, (Program.MainForm.iQDevice.SystemInformation.ProductId == 1) ? Strings.String_Software : Strings.String_Suite);
+                    btnYes.Text = string.Format(Strings.BaseCompanionControl_RegisterApplicationSoftwareCaption, (Program.MainForm.iQDevice.SystemInformation.ProductId == (short)ProductNames.Truck) ? Strings.String_Software : Strings.String_Suite);
                     btnCancel.Text = Strings.String_BacktoMainScreen;
                     if (OrderedVisibleButtonsArray == null)
                         OrderedVisibleButtonsArray = Array.CreateInstance(typeof(KryptonButton), 2);
@@ -590,7 +590,7 @@ namespace Dorvodor.Companion.Gui
                     btnYes.Visible = btnCancel.Visible = true;
                     break;
                 case ScreenID.SCREEN_ENTER_ACTIVATION_CODE:
-                    btnYes.Text = string.Format(Strings.BaseCompanionControl_RegisterApplicationSoftwareCaption, (Program.MainForm.iQDevice.SystemInformation.ProductId == 1) ? Strings.String_Software : Strings.String_Suite);
+                    btnYes.Text = string.Format(Strings.BaseCompanionControl_RegisterApplicationSoftwareCaption, (Program.MainForm.iQDevice.SystemInformation.ProductId == (short)ProductNames.Truck) ? Strings.String_Software : Strings.String_Suite);
                     btnNo.Text = Strings.BaseCompanionControl_FindCode;
                     if (OrderedVisibleButtonsArray == null)
                         OrderedVisibleButtonsArray = Array.CreateInstance(typeof(KryptonButton), 3);

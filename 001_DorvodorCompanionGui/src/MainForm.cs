@@ -755,7 +755,7 @@ namespace Dorvodor.Companion.Gui
             // Asks only for changes since lastUpdateCheckDateTime. APPLICATION_NOT_UPDATED still
             // counts as a successful check.
             error = Program.IQWebClient.GetManifest(out downloadedManifest, lastUpdateCheckDateTime);
-            if ((error == (int)0) || (error == (int)IqwsErrorCode.APPLICATION_NOT_UPDATED))
+            if ((error == (int)IqwsErrorCode.SUCCESS) || (error == (int)IqwsErrorCode.APPLICATION_NOT_UPDATED))
             {
                 // The server clock, not the local clock, marks the next check, so the next query
                 // lines up with the server's own timestamps.
@@ -763,7 +763,7 @@ namespace Dorvodor.Companion.Gui
                 lastUpdateCheckDateTime = Program.AppSettings.UpdateCheckedOnDate;
                 // Items are merged only on a full success; a not-updated reply just advances the
                 // check time.
-                if ((error == 0) && (downloadedManifest != null))
+                if ((error == (int)IqwsErrorCode.SUCCESS) && (downloadedManifest != null))
                 {
                     foreach (UpdateManifestItemInfo manifestItem in downloadedManifest)
                     {

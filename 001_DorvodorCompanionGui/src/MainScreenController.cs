@@ -180,7 +180,7 @@ namespace Dorvodor.Companion.Gui
 			    // The message argument is "6" when ProductId is 1 and "10" for any other value.
 			    // The same expression is used for SCREEN_REGISTER_IQ_SUCCESS; keep the two in
 			    // step.
-			    return SetCancelScreenHeadingAndText(ScreenID.SCREEN_CANCEL_APPLICATION_SOFTWARE_REGISTRATION, Strings.ScreenController_CancelSoftwateRegistrationHeading, String.Format(Strings.ScreenController_CancelSoftwateRegistrationMessage, (Program.MainForm.iQDevice.SystemInformation.ProductId == 1) ? "6" : "10"));
+			    return SetCancelScreenHeadingAndText(ScreenID.SCREEN_CANCEL_APPLICATION_SOFTWARE_REGISTRATION, Strings.ScreenController_CancelSoftwateRegistrationHeading, String.Format(Strings.ScreenController_CancelSoftwateRegistrationMessage, (Program.MainForm.iQDevice.SystemInformation.ProductId == (short)ProductNames.Truck) ? "6" : "10"));
 			case ButtonType.BUTTON_TYPE_USER_LOGIN:
 			    screenID = ScreenID.SCREEN_APPLICATION_SOFTWARE_UPDATE_STATUS;
 			    break;
@@ -405,7 +405,7 @@ namespace Dorvodor.Companion.Gui
 			    screenID = ScreenID.SCREEN_ENTER_PRODUCT_KEY;
 			    break;
 			case ButtonType.BUTTON_TYPE_NO:
-			    return SetCancelScreenHeadingAndText(ScreenID.SCREEN_CANCEL_APPLICATION_SOFTWARE_REGISTRATION, Strings.ScreenController_CancelSoftwateRegistrationHeading, String.Format(Strings.ScreenController_CancelSoftwateRegistrationMessage, (Program.MainForm.iQDevice.SystemInformation.ProductId == 1) ? "6" : "10"));
+			    return SetCancelScreenHeadingAndText(ScreenID.SCREEN_CANCEL_APPLICATION_SOFTWARE_REGISTRATION, Strings.ScreenController_CancelSoftwateRegistrationHeading, String.Format(Strings.ScreenController_CancelSoftwateRegistrationMessage, (Program.MainForm.iQDevice.SystemInformation.ProductId == (short)ProductNames.Truck) ? "6" : "10"));
 		    }
 		    break;
 		case ScreenID.SCREEN_RESULT_AUTHENTICATION_FAILURE:

@@ -32,7 +32,7 @@ namespace Dorvodor.Companion.Gui
 
             bCheckTrialSoftware = false;
 
-            if (Program.MainForm.iQDevice.SystemInformation.ProductId != 1)
+            if (Program.MainForm.iQDevice.SystemInformation.ProductId != (short)ProductNames.Truck)
             {
                 btnViewSystemDetails.StateCommon.Back.Image = Resources.viewpocket110;
             }

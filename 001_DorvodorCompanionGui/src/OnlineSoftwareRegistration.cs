@@ -298,7 +298,7 @@ namespace Dorvodor.Companion.Gui
                 
             btnLogin.Text = Strings.String_Install_Trial_Application_Software;
             // ProductId 1 selects String_Software; any other value selects String_Suite.
-            btnCreateUserAccount.Text = String.Format(Strings.String_BackToRegisterSoftware, (Device.SystemInformation.ProductId == 1 ? Strings.String_Software : Strings.String_Suite));
+            btnCreateUserAccount.Text = String.Format(Strings.String_BackToRegisterSoftware, (Device.SystemInformation.ProductId == (short)ProductNames.Truck ? Strings.String_Software : Strings.String_Suite));
             kryptonPanel1.VerticalScroll.Enabled = true;
             kryptonPanel1.ScrollControlIntoView(TextBoxPKey1);
 

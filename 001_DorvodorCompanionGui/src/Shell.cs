@@ -2,6 +2,7 @@ namespace Dorvodor.Companion.Gui
 {
     using System;
     using System.IO;
+    using Dorvodor.Common;
 
     /// <summary>
     /// Provides methods for interacting with the shell folders.
@@ -26,7 +27,7 @@ namespace Dorvodor.Companion.Gui
             var documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Product IDs 2 and 3 share the Pocket iQ folder; every other ID, including unknown
             // ones, falls back to the Pro-Link iQ folder.
-            var productPath = productId == 2 || productId == 3
+            var productPath = productId == (int)SoftwareApplications.NAV_12V_PROD || productId == (int)SoftwareApplications.NAV_JPN_PROD
                 ? "My Pocket iQ"
                 : "My Pro-Link iQ";
             switch (folder)

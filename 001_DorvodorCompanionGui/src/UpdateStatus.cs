@@ -614,7 +614,7 @@ namespace Dorvodor.Companion.Gui
                 // Product id 1 with a bundle number below 26 installs only the system bundle. The
                 // count is forced to 1 and the OS and applications are skipped through
                 // bManualInstall.
-                if ( Device.SystemInformation.ProductId == 1 )
+                if ( Device.SystemInformation.ProductId == (short)ProductNames.Truck )
                 {
                     if ( Device.SystemBundleInfo.BundleNumber < 26 )
                     {
@@ -1078,7 +1078,7 @@ namespace Dorvodor.Companion.Gui
 
                     // Product id 1 with a bundle number below 26 stops right after the bundle is
                     // installed.
-                    if (bInstalledSystemBundle && Device.SystemInformation.ProductId == 1 )
+                    if (bInstalledSystemBundle && Device.SystemInformation.ProductId == (short)ProductNames.Truck )
                     {
                         if ( Device.SystemBundleInfo.BundleNumber < 26 )
                         {

@@ -481,17 +481,17 @@ namespace Dorvodor.Companion.Gui
     {
       string resetPasswordMsg = "<p style=\"text-indent: 2em;\"><font size=\"4\" face=\"Verdana\" color=\"MidnightBlue\"> </br></br>" +
              Strings.String_UseTemporaryPassword + "</br></font></p>";
-      // A worker that threw failed with 1, as its catch sets.
-      Iqws.IqwsErrorCode ec = e.Error == null ? (Iqws.IqwsErrorCode)e.Result : (Iqws.IqwsErrorCode)1;
-      // Code 212 gets the contact-customer-service text and heading, and any other nonzero code
-      // gets the failure text.
-      if ( ( int )ec == 212 )
+      // A worker that threw ends in Failure, as its catch sets.
+      Iqws.IqwsErrorCode ec = e.Error == null ? (Iqws.IqwsErrorCode)e.Result : Iqws.IqwsErrorCode.Failure;
+      // IQWS_ERR_INVALID_ARG_EMAIL gets the contact-customer-service text and heading, and any
+      // other nonzero code gets the failure text.
+      if ( ec == Iqws.IqwsErrorCode.IQWS_ERR_INVALID_ARG_EMAIL )
       {
         resetPasswordMsg = "<p style=\"text-indent: 2em;\"><font size=\"4\" face=\"Verdana\" color=\"DarkRed\"> </br></br>" +
         Strings.String_ContactCSToResetPassword + "</br></font></p>";
         Heading = Strings.String_ContactCustomerServiceCaption;
       }
-      else if( (int)ec != 0 )
+      else if( ec != Iqws.IqwsErrorCode.IQWS_OK )
       {
         resetPasswordMsg = "<p style=\"text-indent: 2em;\"><font size=\"4\" face=\"Verdana\" color=\"DarkRed\"> </br></br>" +
           Strings.String_FailedToResetPassword + "</br></font></p>";
@@ -506,7 +506,7 @@ namespace Dorvodor.Companion.Gui
 
     private void taskSetNewPassword_DoWork( object sender, DoWorkEventArgs e )
     {
-      e.Result = ( Iqws.IqwsErrorCode )1;
+      e.Result = Iqws.IqwsErrorCode.Failure;
       SetBusyStatusMessage( Strings.String_SettingNewPassword );
       ShowBusyWindow();
       try
