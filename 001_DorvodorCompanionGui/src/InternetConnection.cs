@@ -51,9 +51,8 @@ namespace Dorvodor.Companion.Gui
         /// </summary>
         public static bool isInternetConnected()
         {
-            // Reads the cached flags in Program rather than querying the system, so the answer is
-            // only as current as the last update. Proxy or configured bits alone count as not
-            // connected.
+            // Program.InternetConnectionStateFlag queries the system on each read. Proxy or
+            // configured bits alone count as not connected.
             return isConnectedUsingLAN(Program.InternetConnectionStateFlag) || isConnectedUsingModem(Program.InternetConnectionStateFlag);
         }
         #endregion
