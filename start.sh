@@ -6,7 +6,7 @@
 set -e
 cd "$(dirname "$0")"
 IQWS_PORT="${IQWS_PORT:-8731}"
-GUI=001_DorvodorCompanionGui/src/bin/Debug/net48
+GUI=DorvodorCompanionGui/src/bin/Debug/net48
 dotnet build Companion.slnx --nologo -v q -clp:ErrorsOnly
 
 if [ ! -f run/iqws/state.xml ]; then
