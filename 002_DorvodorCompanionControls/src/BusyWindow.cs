@@ -63,7 +63,7 @@ namespace Dorvodor.Companion.Controls
             {
                 TestLabel.Text = Text;
                 TestLabel.Font = font;
-                SizeF textSize = graphics.MeasureString(TestLabel.Text, (System.Drawing.Font)font);
+                SizeF textSize = graphics.MeasureString(TestLabel.Text, font);
                 // Adds a 20 pixel margin after rounding: a width of 180.6 gives 181 + 20 = 201.
                 return (Convert.ToInt32(textSize.Width) + 20);
             }

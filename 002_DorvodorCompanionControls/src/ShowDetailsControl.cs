@@ -55,7 +55,7 @@ namespace Dorvodor.Companion.Controls
             {
                 TestLabel.Text = Text;
                 TestLabel.Font = font;
-                return graphics.MeasureString(TestLabel.Text, (System.Drawing.Font)font);
+                return graphics.MeasureString(TestLabel.Text, font);
             }
         }
         /// <summary>
