@@ -198,12 +198,12 @@ namespace Dorvodor.Companion.CustomActions
 							stringBufferSize,
 							out stringBufferOutputSize))
 						{
-							byte[] buffer2 = new byte[stringBufferOutputSize];
-							Marshal.Copy(buffer, buffer2, 0, stringBufferOutputSize);
+							byte[] propertyBytes = new byte[stringBufferOutputSize];
+							Marshal.Copy(buffer, propertyBytes, 0, stringBufferOutputSize);
 							// SPDRP_HARDWAREID is a multi-string: entries separated by NULs and
 							// ended by an extra NUL. Trimming first keeps empty entries out of the
 							// split, e.g. "A\0B\0\0" gives ["A", "B"].
-							string hardwareIds = Encoding.Default.GetString(buffer2).TrimEnd('\0');
+							string hardwareIds = Encoding.Default.GetString(propertyBytes).TrimEnd('\0');
 							string[] hardwareIdList = hardwareIds.Split('\0');
 							foreach (string hardwareId in hardwareIdList)
 							{
@@ -212,7 +212,7 @@ namespace Dorvodor.Companion.CustomActions
 								{
 									uint status = 0;
 									uint problem = 0;
-									int ret = NativeMethods.CM_Get_DevNode_Status(ref status, ref problem, devInfoData.DevInst, 0);
+									NativeMethods.CM_Get_DevNode_Status(ref status, ref problem, devInfoData.DevInst, 0);
 									// Only a node reporting CM_PROB_NO_SW_INSTALL is repaved. Any
 									// other value leaves the device untouched.
 									if (((NativeMethods.CmDrProblem)problem) != NativeMethods.CmDrProblem.CM_PROB_NO_SW_INSTALL)
@@ -254,18 +254,18 @@ namespace Dorvodor.Companion.CustomActions
 										break;
 									}
 
-									Marshal.Copy(buffer, buffer2, 0, stringBufferOutputSize);
-									var userFlags = (NativeMethods.ConfigFlags)BitConverter.ToInt32(buffer2, 0);
+									Marshal.Copy(buffer, propertyBytes, 0, stringBufferOutputSize);
+									var userFlags = (NativeMethods.ConfigFlags)BitConverter.ToInt32(propertyBytes, 0);
 									// Existing flags are kept and only REINSTALL is added, so the
 									// device gets its driver reinstalled after the reboot.
 									userFlags |= NativeMethods.ConfigFlags.REINSTALL; ////Assuming we have enough access, we set the new config flags; the driver will need a reboot installation
-									buffer2 = BitConverter.GetBytes((int)userFlags);
+									propertyBytes = BitConverter.GetBytes((int)userFlags);
 									NativeMethods.SetupDiSetDeviceRegistryProperty(
 										deviceList,
 										ref devInfoData,
 										NativeMethods.DeviceRegistryProperty.SPDRP_CONFIGFLAGS,
-										buffer2,
-										buffer2.Length);
+										propertyBytes,
+										propertyBytes.Length);
 									// Only the first matching hardware id of a device is handled
 									// before moving to the next device.
 									break;
