@@ -61,15 +61,15 @@ namespace Dorvodor.Iqws
 
         ~IqWebConnection ()
         {
-            Dipose(false);
+            Dispose(false);
         }
 
         public void Dispose ()
         {
-            Dipose(true);
+            Dispose(true);
         }
 
-        private void Dipose(bool isDisposing)
+        private void Dispose(bool isDisposing)
         {
             // Dispose aborts the channel, which releases it at once, and drops the reference; the
             // finalizer path does nothing because the client may already be finalized.
@@ -285,10 +285,10 @@ namespace Dorvodor.Iqws
         {
             InitializeConnection ();
             int ret = service1.GetRegisteredApps(out RegisteredApp[] regApps, DeviceSerialNumber, DeviceProductId, ApiPassword);
-            List<SoftwareApp> split = new List<SoftwareApp>();
+            List<SoftwareApp> appList = new List<SoftwareApp>();
             // A null array from the service yields an empty list, never null.
             if ( regApps != null ) {
-                split.Capacity = regApps.Length;
+                appList.Capacity = regApps.Length;
                 foreach ( RegisteredApp regApp in regApps ) {
                     if ( regApp != null ) {
                         // Application ids from 2000 up to 2999 are left out of the result; all
@@ -302,12 +302,12 @@ namespace Dorvodor.Iqws
                             app.ApplicationMinorVersion = (byte)regApp.ApplicationMinorVersion;
                             app.ActivationCode          = regApp.ActivationCode;
                             app.ProductKeyStatus        = regApp.ProductKeyStatus;
-                            split.Add(app);
+                            appList.Add(app);
                         }
                     }
                 }
             }
-            softApps = split;
+            softApps = appList;
             return ret;
         }
 
