@@ -254,9 +254,9 @@ namespace Dorvodor.Iqws
 
             public SoftwareApp()
             {
-                this.ApplicationId = (short)0;
-                this.ApplicationMajorVersion = (byte)0;
-                this.ApplicationMinorVersion = (byte)0;
+                this.ApplicationId = 0;
+                this.ApplicationMajorVersion = 0;
+                this.ApplicationMinorVersion = 0;
                 this.ActivationCode = String.Empty;
                 this.ProductKeyStatus = String.Empty;
             }
@@ -444,10 +444,8 @@ namespace Dorvodor.Iqws
                 InitializeConnection ();
                 time1 = service1.getServerTime();
             }
-            catch(Exception ex) {
-                // The message is captured but the exception is always rethrown with its original
-                // stack.
-                string errorString = ex.Message;
+            catch(Exception) {
+                // The exception is rethrown with its original stack.
                 throw;
             }
             return time1;
